@@ -93,7 +93,7 @@ namespace WELROFEN.PivotChartNet {
             try {
                 // On .NET the Windows code pages are only available once this provider is
                 // registered. Without it, code page 0 and 1252 cannot be resolved as intended.
-                Encoding.RegisterProvider(CodePagesEncodingProvider.Instance);
+                if (Type.GetType("Mono.Runtime") == null) Encoding.RegisterProvider(CodePagesEncodingProvider.Instance);
                 // Code page 0 means the system's default ANSI code page.
                 var enc = Encoding.GetEncoding(0);
                 // A multi-byte default, such as a UTF-8 or double-byte system locale, is rejected
@@ -103,7 +103,7 @@ namespace WELROFEN.PivotChartNet {
             catch (Exception) {
                 // Latin1 maps every byte to the char with the same number. It cannot fail, so the
                 // static field always gets a value.
-                return Encoding.Latin1;
+                return Encoding.GetEncoding(28591);
             }
         }
 

@@ -2,12 +2,6 @@ using DevExpress.Utils;
 using DevExpress.XtraCharts;
 using DevExpress.XtraPivotGrid;
 using WELROFEN.Excel;
-using WELROFEN.Graphics.Device;
-using WELROFEN.PivotChart.Controls;
-using WELROFEN.PivotChart.COM;
-using WELROFEN.PivotData.PivotChart;
-using WELROFEN.PivotData.PivotGrid;
-using WELROFEN.Serialization;
 using System.ComponentModel;
 
 namespace WELROFEN.PivotChartNet
@@ -1334,7 +1328,7 @@ namespace WELROFEN.PivotChartNet
             this.btnTBMoveLegend.Name = "btnTBMoveLegend";
             this.btnTBMoveLegend.Size = new System.Drawing.Size(23, 22);
             this.btnTBMoveLegend.Text = "toolStripButton1";
-            this.btnTBMoveLegend.Click += new System.EventHandler(this.btnTBMoveLegend_Click);
+            this.btnTBMoveLegend.Click += (sender, e) => this.btnTBMoveLegend_Click(sender, e as System.Windows.Forms.MouseEventArgs);
             // 
             // btnTBShowLabels
             // 

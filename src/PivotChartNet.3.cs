@@ -1,7 +1,6 @@
 using DevExpress.LookAndFeel;
 using DevExpress.Utils;
 using DevExpress.XtraCharts;
-using DevExpress.XtraCharts.UI;
 using DevExpress.XtraPivotGrid;
 using DevExpress.XtraPrinting;
 using DevExpress.XtraPrintingLinks;

@@ -1,6 +1,5 @@
 using DevExpress.XtraCharts;
 using DevExpress.XtraPivotGrid;
-using DevExpress.XtraPivotGrid.Data;
 using WELROFEN.Excel;
 using System;
 using System.Windows.Forms;

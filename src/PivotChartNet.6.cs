@@ -420,6 +420,47 @@ namespace WELROFEN.PivotChartNet
                 Changed("ExportToXLSX", saveFileDialog1.FileName, exportedComponent);
             }
         }
+        /// <summary>
+        /// Shows the grid, the chart or both, as chosen by the menu item's Name, in a modal print
+        /// preview, from which the user prints or exports them. No file is asked for here.
+        /// </summary>
+        private void mTBExportWithPreview_Click(object sender, EventArgs e)
+        {
+            DevExpress.XtraPrintingLinks.CompositeLink link = new DevExpress.XtraPrintingLinks.CompositeLink(new DevExpress.XtraPrinting.PrintingSystem());
+
+            PrintableComponentLinkBase chartLink = new PrintableComponentLinkBase();
+            PrintableComponentLinkBase pivotLink = new PrintableComponentLinkBase();
+
+            chartLink.Component = chartControl1;
+            pivotLink.Component = pivotGridControl1;
+
+            string exportedComponent = "";
+
+            string action = ((ToolStripMenuItem)sender).Name;
+
+            switch (action)
+            {
+                case "mTBExportGrid":
+                    link.Links.AddRange(new object[] { pivotLink });
+                    exportedComponent = "grid";
+                    break;
+                case "mTBExportChart":
+                    link.Links.AddRange(new object[] { chartLink });
+                    exportedComponent = "chart";
+                    break;
+                case "mTBExportBoth":
+                    link.Links.AddRange(new object[] { pivotLink, chartLink });
+                    exportedComponent = "both";
+                    break;
+                default:
+                    return;
+            }
+
+            link.CreateDocument();
+            link.ShowPreviewDialog();
+
+            Changed("ExportWithPreview", exportedComponent);
+        }
         private void pivotGridControl1_CellClick(object sender, PivotCellEventArgs e)
         {
             // Refreshes the toolbar buttons for the clicked cell before the click is reported. e

@@ -2,12 +2,8 @@ using System;
 using System.Drawing;
 using System.Windows.Forms;
 using DevExpress.XtraCharts;
-using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraPivotGrid;
-using WELROFEN.PivotChart;
-using IO.NET;
 using WELROFEN.Excel;
-using NetRegion;
 
 namespace WELROFEN.PivotChartNet;
 public partial class PivotChartNet : EmbeddableUserControl, IPivotChartNet, IProvideClassInfo

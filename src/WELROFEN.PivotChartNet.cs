@@ -11,11 +11,6 @@ namespace WELROFEN.PivotChartNet
 	/// PivotChartNet is a .Net implementation of an Excel Pivot grid based on DevExpress PivotGrid and Chart controls.
 	/// It reads columns (fields), transofrms data into a chart friendly format, and handles read/write chart settings.
 	/// </summary>
-	[ComVisible(true)]
-	[Guid("b23830e4-d094-416d-b249-dfa2f4c715ee")]
-	[ClassInterface(ClassInterfaceType.None)]
-	[ComDefaultInterface(typeof(IPivotChartNet))]
-	[ComSourceInterfaces(typeof(IPivotChartNetEvents))]
 	public partial class PivotChartNet : EmbeddableUserControl, IPivotChartNet, IProvideClassInfo
 	{
 		/// <summary>
