@@ -93,6 +93,8 @@ namespace WELROFEN.PivotChartNet {
             try {
                 // On .NET the Windows code pages are only available once this provider is
                 // registered. Without it, code page 0 and 1252 cannot be resolved as intended.
+                // Mono has them built in, and there the provider fails on code page 0 (it calls
+                // Kernel32), which breaks every later GetEncoding(0), NPOI's .xlsx saving too.
                 if (Type.GetType("Mono.Runtime") == null) Encoding.RegisterProvider(CodePagesEncodingProvider.Instance);
                 // Code page 0 means the system's default ANSI code page.
                 var enc = Encoding.GetEncoding(0);

@@ -19,7 +19,8 @@ public class ChartControl : Control
     {
         PivotGridDataSourceOptions = new PivotGridDataSourceOptions(this);
         SeriesTemplate.View = new SideBySideBarSeriesView();
-        SeriesTemplate.ViewChanged = Rebuild;
+        SeriesTemplate.Changed = Rebuild;
+        Legend.Changed = Titles.Changed = ((XYDiagram)Diagram).Changed = Invalidate;
         BackColor = Color.White;
         DoubleBuffered = true;
     }
@@ -91,7 +92,8 @@ public class ChartControl : Control
                 var series = new Series(cells.GetColumnText(col))
                 {
                     View = (SeriesViewBase)Activator.CreateInstance(SeriesTemplate.View.GetType()),
-                    Label = SeriesTemplate.Label.Clone()
+                    Label = SeriesTemplate.Label.Clone(),
+                    Changed = Invalidate
                 };
                 for (int row = Math.Max(0, area.Top); row < Math.Min(area.Bottom, cells.RowCount); row++)
                 {

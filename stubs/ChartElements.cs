@@ -15,9 +15,30 @@ public enum ResolveOverlappingMode { None, Default, HideOverlapped, JustifyAroun
 
 public class Legend
 {
-    public LegendAlignmentHorizontal AlignmentHorizontal { get; set; } = LegendAlignmentHorizontal.RightOutside;
-    public LegendAlignmentVertical AlignmentVertical { get; set; } = LegendAlignmentVertical.TopOutside;
-    public DefaultBoolean Visibility { get; set; } = DefaultBoolean.True;
+    private LegendAlignmentHorizontal alignmentHorizontal = LegendAlignmentHorizontal.RightOutside;
+    private LegendAlignmentVertical alignmentVertical = LegendAlignmentVertical.TopOutside;
+    private DefaultBoolean visibility = DefaultBoolean.True;
+
+    /// <summary>Called when the legend changes: the chart paints again.</summary>
+    internal Action Changed;
+
+    public LegendAlignmentHorizontal AlignmentHorizontal
+    {
+        get => alignmentHorizontal;
+        set { if (alignmentHorizontal != value) { alignmentHorizontal = value; Changed?.Invoke(); } }
+    }
+
+    public LegendAlignmentVertical AlignmentVertical
+    {
+        get => alignmentVertical;
+        set { if (alignmentVertical != value) { alignmentVertical = value; Changed?.Invoke(); } }
+    }
+
+    public DefaultBoolean Visibility
+    {
+        get => visibility;
+        set { if (visibility != value) { visibility = value; Changed?.Invoke(); } }
+    }
 }
 
 public class ChartTitle
@@ -30,10 +51,23 @@ public class ChartTitleCollection
 {
     internal readonly List<ChartTitle> Items = new List<ChartTitle>();
 
+    /// <summary>Called when titles are added or cleared: the chart paints again.</summary>
+    internal Action Changed;
+
     public int Count => Items.Count;
     public ChartTitle this[int index] => Items[index];
-    public void Add(ChartTitle title) => Items.Add(title);
-    public void Clear() => Items.Clear();
+
+    public void Add(ChartTitle title)
+    {
+        Items.Add(title);
+        Changed?.Invoke();
+    }
+
+    public void Clear()
+    {
+        Items.Clear();
+        Changed?.Invoke();
+    }
 }
 
 /// <summary>The label settings of a series (or of the series template).</summary>
@@ -55,13 +89,14 @@ public class SeriesBase
 {
     private SeriesViewBase view;
 
-    /// <summary>Called when the view changes; the chart rebuilds its series from its template.</summary>
-    internal Action ViewChanged;
+    /// <summary>Called when the series changes: the chart rebuilds its series from the template,
+    /// or paints a series again.</summary>
+    internal Action Changed;
 
     public SeriesViewBase View
     {
         get => view;
-        set { view = value; ViewChanged?.Invoke(); }
+        set { view = value; Changed?.Invoke(); }
     }
 
     public SeriesLabelBase Label { get; internal set; } = new SeriesLabelBase();
@@ -84,9 +119,17 @@ public class Series : SeriesBase
 {
     internal Series(string name) => Name = name;
 
+    private DefaultBoolean labelsVisibility = DefaultBoolean.False;
+
     public string Name { get; }
     public bool ShowInLegend { get; set; } = true;
-    public DefaultBoolean LabelsVisibility { get; set; } = DefaultBoolean.False;
+
+    public DefaultBoolean LabelsVisibility
+    {
+        get => labelsVisibility;
+        set { if (labelsVisibility != value) { labelsVisibility = value; Changed?.Invoke(); } }
+    }
+
     internal List<SeriesPoint> Points { get; } = new List<SeriesPoint>();
 }
 
@@ -104,8 +147,18 @@ public class Diagram
 
 public class XYDiagram : Diagram
 {
+    private bool rotated;
+
+    /// <summary>Called when the diagram turns: the chart paints again.</summary>
+    internal Action Changed;
+
     public AxisX AxisX { get; } = new AxisX();
-    public bool Rotated { get; set; }
+
+    public bool Rotated
+    {
+        get => rotated;
+        set { if (rotated != value) { rotated = value; Changed?.Invoke(); } }
+    }
 }
 
 public class AxisX

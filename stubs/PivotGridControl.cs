@@ -11,7 +11,7 @@ namespace DevExpress.XtraPivotGrid
     public enum PivotGridHitTest { None, Value }
 
     /// <summary>A pivot table of a DataTable: rows, columns and cells from the fields in its areas.</summary>
-    public class PivotGridControl : Control, ISupportInitialize
+    public class PivotGridControl : ScrollableControl, ISupportInitialize
     {
         private object dataSource;
         private int updateLevel;
@@ -25,6 +25,7 @@ namespace DevExpress.XtraPivotGrid
             OptionsView = new PivotGridOptionsView(this);
             OptionsChartDataSource = new PivotGridOptionsChartDataSource(this);
             DoubleBuffered = true;
+            AutoScroll = true;
             BackColor = SystemColors.Window;
         }
 
@@ -149,7 +150,7 @@ namespace DevExpress.XtraPivotGrid
             recalculatePending = updateLevel > 0;
             if (recalculatePending) return;
             Cells.Compute();
-            Invalidate();
+            Relayout();
             CellsChanged?.Invoke(this, EventArgs.Empty);
         }
 
@@ -158,6 +159,13 @@ namespace DevExpress.XtraPivotGrid
             Invalidate();
             CellSelectionChanged?.Invoke(this, EventArgs.Empty);
             CellsChanged?.Invoke(this, EventArgs.Empty);
+        }
+
+        /// <summary>The shown size changed (cells or widths): scroll range and painting follow.</summary>
+        internal void Relayout()
+        {
+            AutoScrollMinSize = new Size(ColumnWidths().Sum(), (Cells.RowCount + 1) * LineHeight);
+            Invalidate();
         }
 
         internal void OnChartOptionsChanged() => CellsChanged?.Invoke(this, EventArgs.Empty);
@@ -227,6 +235,7 @@ namespace DevExpress.XtraPivotGrid
         /// <summary>The cell (column, row) at a point of the control, or null.</summary>
         private Point? CellAt(Point point)
         {
+            point.Offset(-AutoScrollPosition.X, -AutoScrollPosition.Y);
             int row = point.Y / LineHeight - 1;
             if (point.Y < 0 || row < 0 || row >= Cells.RowCount) return null;
             int[] widths = ColumnWidths();
@@ -243,6 +252,7 @@ namespace DevExpress.XtraPivotGrid
         protected override void OnPaint(PaintEventArgs e)
         {
             base.OnPaint(e);
+            e.Graphics.TranslateTransform(AutoScrollPosition.X, AutoScrollPosition.Y);
             var lines = GetShownTexts();
             int[] widths = ColumnWidths();
             int labels = Cells.LabelCount, height = LineHeight;

@@ -67,7 +67,7 @@ namespace DevExpress.XtraPivotGrid
         public int Width
         {
             get { return width; }
-            set { width = value; Grid?.Invalidate(); }
+            set { width = value; Grid?.Relayout(); }
         }
 
         public bool IsColumn => area == PivotArea.ColumnArea;

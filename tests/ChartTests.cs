@@ -14,8 +14,13 @@ using WELROFEN.PivotChartNet;
 /// The grid of TestHost.Layout gives two data columns (2020 | Sales, 2021 | Sales) over the rows
 /// North and South, with totals.
 /// </summary>
-public class ChartTests
+public class ChartTests : IDisposable
 {
+    private readonly List<string> files = new List<string>();
+
+    /// <summary>Deletes the files the test wrote.</summary>
+    public void Dispose() => files.ForEach(File.Delete);
+
     // ---- The jobs ----
 
     [Fact]
@@ -531,7 +536,11 @@ public class ChartTests
         return Descendants(control).OfType<ToolStrip>().SelectMany(t => All(t.Items)).Single(i => i.Name == name);
     }
 
-    private static string TempFile(string extension) => Path.Combine(Path.GetTempPath(), "charttest-" + Guid.NewGuid().ToString("N") + extension);
+    private string TempFile(string extension)
+    {
+        files.Add(Path.Combine(Path.GetTempPath(), "charttest-" + Guid.NewGuid().ToString("N") + extension));
+        return files.Last();
+    }
 
     /// <summary>The first sheet's rows, each row's cell texts joined by '|'.</summary>
     private static List<string> Sheet(string file)

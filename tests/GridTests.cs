@@ -55,9 +55,15 @@ public class GridTests
     // The jobs, one test each
 
     [Fact]
-    public void Populate_shows_the_sums_with_totals()
+    public void Populate_takes_areas_summary_types_and_sort_orders_from_the_layout()
     {
-        Run(pc => Assert.Equal("10,20,30|35,40,75|45,60,105", Cells(pc)));
+        var layout = TestHost.Layout();
+        layout[8, 0] = "descending";
+        layout[2, 1] = "row";
+        layout[3, 2] = "max";
+        Run(pc => Assert.Equal(
+            "Region,Year,Sales\nSouth,2020,30\nSouth,2021,40\nSouth Total,,40\nNorth,2020,10\nNorth,2021,20\nNorth Total,,20\nGrand Total,,40",
+            Csv(pc)), layout);
     }
 
     [Fact]
@@ -128,7 +134,6 @@ public class GridTests
     [Fact]
     public void A_custom_summary_takes_each_cell_from_the_CustomSummary_event_until_removed()
     {
-        var changed = new List<string>();
         Run(control =>
         {
             IPivotChartNet pc = control;
@@ -142,7 +147,7 @@ public class GridTests
             pc.RemoveCustomSummary("range");
             Assert.Equal("average", pc.GetSummaryType("Sales"));
             Assert.DoesNotContain(Member<ToolStripDropDownButton>(control, "btnTBSummaryType").DropDownItems.Cast<ToolStripItem>(), i => i.Text == "Range");
-        }, changed: changed);
+        });
     }
 
     [Fact]

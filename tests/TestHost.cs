@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using System.Reflection;
 using WELROFEN.PivotChartNet;
 
 /// <summary>
@@ -77,7 +78,9 @@ internal static class TestHost
             foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
                 if (f.Modal)
                 {
-                    closed.Add(f.Text + "|" + string.Join("|", f.Controls.Cast<Control>().Select(c => c.Text)));
+                    // Mono's MessageBox keeps its text in a field, not in a child control.
+                    closed.Add(f.Text + "|" + string.Join("|", f.Controls.Cast<Control>().Select(c => c.Text))
+                        + "|" + f.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance)?.GetValue(f));
                     f.DialogResult = result;
                     f.Close();
                 }
