@@ -69,11 +69,11 @@ public class ChartTests : IDisposable
         var control = TestHost.CreatePopulated(out var form, changed);
         using (form)
         {
-            Item(control, "mCTStepLine").PerformClick();
+            TestHost.Item(control, "mCTStepLine").PerformClick();
 
             Assert.Equal("stepline", control.ChartType);
             Assert.IsType<StepLineSeriesView>(Chart(control).Series[1].View);
-            Assert.True(((ToolStripMenuItem)Item(control, "mCTStepLine")).Checked);
+            Assert.True(((ToolStripMenuItem)TestHost.Item(control, "mCTStepLine")).Checked);
             Assert.Equal("ChartType: stepline", changed.Last());
         }
     }
@@ -234,7 +234,7 @@ public class ChartTests : IDisposable
         using (form)
         {
             var chart = Chart(control);
-            var grid = Descendants(control).OfType<PivotGridControl>().Single();
+            var grid = TestHost.Descendants(control).OfType<PivotGridControl>().Single();
 
             control.IsTileHorizontal = false;
             Application.DoEvents();
@@ -257,7 +257,7 @@ public class ChartTests : IDisposable
 
             control.ToolbarVisible = false;
             Assert.False(control.ToolbarVisible);
-            Assert.False(Descendants(control).OfType<ToolStrip>().Single().Visible);
+            Assert.False(TestHost.Descendants(control).OfType<ToolStrip>().Single().Visible);
         }
     }
 
@@ -272,7 +272,7 @@ public class ChartTests : IDisposable
             Assert.Equal("vs2010", control.Skin);
             Assert.Equal("VS2010", Chart(control).LookAndFeel.SkinName);
 
-            Item(control, "mSkinMetropolis").PerformClick();
+            TestHost.Item(control, "mSkinMetropolis").PerformClick();
             Assert.Equal("metropolis", control.Skin);
             Assert.Equal("Metropolis", Chart(control).LookAndFeel.SkinName);
             Assert.Equal("Skin: metropolis", changed.Last());
@@ -293,7 +293,7 @@ public class ChartTests : IDisposable
         var control = TestHost.CreatePopulated(out var form, changed);
         using (form)
         {
-            Item(control, button).PerformClick();
+            TestHost.Item(control, button).PerformClick();
             Assert.Equal(report, changed.Last());
         }
     }
@@ -362,7 +362,7 @@ public class ChartTests : IDisposable
         using (form)
         {
             string file = TempFile(extension);
-            SavingAs(file, () => Item(control, item).PerformClick());
+            TestHost.SavingAs(file, () => TestHost.Item(control, item).PerformClick());
 
             string text = extension switch
             {
@@ -388,7 +388,7 @@ public class ChartTests : IDisposable
             int drawn = 0;
             Chart(control).CustomDrawSeries += (s, e) => drawn++;
             string file = TempFile(".jpg");
-            SavingAs(file, () => Item(control, "mTBExportToJPG").PerformClick());
+            TestHost.SavingAs(file, () => TestHost.Item(control, "mTBExportToJPG").PerformClick());
 
             using (var image = new Bitmap(file))
             {
@@ -412,7 +412,7 @@ public class ChartTests : IDisposable
         var control = TestHost.CreatePopulated(out var form, changed);
         using (form)
         {
-            var closed = TestHost.ClosingModals(() => Item(control, item).PerformClick());
+            var closed = TestHost.ClosingModals(() => TestHost.Item(control, item).PerformClick());
 
             var lines = Assert.Single(closed).Split('\n', '|');
             Assert.Equal(hasGrid, lines.Any(l => l.StartsWith("Region\t")));
@@ -464,7 +464,7 @@ public class ChartTests : IDisposable
         using (form)
         {
             var legend = Chart(control).Legend;
-            var button = Item(control, "btnTBMoveLegend");
+            var button = TestHost.Item(control, "btnTBMoveLegend");
             string Place() => (legend.AlignmentHorizontal + " " + legend.AlignmentVertical).ToLower();
             var walk = new List<string> { Place() };
             for (int i = 0; i < 24; i++)
@@ -519,22 +519,11 @@ public class ChartTests : IDisposable
 
     // ---- Helpers ----
 
-    private static IEnumerable<Control> Descendants(Control control) =>
-        control.Controls.Cast<Control>().SelectMany(c => new[] { c }.Concat(Descendants(c)));
-
-    private static ChartControl Chart(PivotChartNet control) => Descendants(control).OfType<ChartControl>().Single();
+    private static ChartControl Chart(PivotChartNet control) => TestHost.Descendants(control).OfType<ChartControl>().Single();
 
     private static string[] Names(SeriesCollection series) => Enumerable.Range(0, series.Count).Select(i => series[i].Name).ToArray();
 
     private static string[] Points(Series series) => series.Points.Select(p => p.Argument + "=" + p.Value).ToArray();
-
-    /// <summary>A toolbar item or menu item of the control, found by its name.</summary>
-    private static ToolStripItem Item(PivotChartNet control, string name)
-    {
-        IEnumerable<ToolStripItem> All(ToolStripItemCollection items) =>
-            items.Cast<ToolStripItem>().SelectMany(i => new[] { i }.Concat(i is ToolStripDropDownItem d ? All(d.DropDownItems) : Enumerable.Empty<ToolStripItem>()));
-        return Descendants(control).OfType<ToolStrip>().SelectMany(t => All(t.Items)).Single(i => i.Name == name);
-    }
 
     private string TempFile(string extension)
     {
@@ -551,24 +540,6 @@ public class ChartTests : IDisposable
             return Enumerable.Range(0, sheet.LastRowNum + 1)
                 .Select(r => string.Join("|", sheet.GetRow(r)?.Cells.Select(c => c.ToString()) ?? new string[0])).ToList();
         }
-    }
-
-    /// <summary>Runs <paramref name="action"/>, answering the (Mono) save dialog it opens with
-    /// <paramref name="file"/> from a timer.</summary>
-    private static void SavingAs(string file, Action action)
-    {
-        var timer = new System.Windows.Forms.Timer { Interval = 200 };
-        timer.Tick += (s, e) =>
-        {
-            foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList())
-            {
-                Descendants(f).OfType<ComboBox>().First(c => c.GetType() == typeof(ComboBox) && c.DropDownStyle == ComboBoxStyle.DropDown).Text = file;
-                Descendants(f).OfType<Button>().First(b => b.Text.Replace("&", "") == "Save").PerformClick();
-            }
-        };
-        timer.Start();
-        try { action(); }
-        finally { timer.Stop(); timer.Dispose(); }
     }
 
     [DllImport("libX11.so.6")] private static extern IntPtr XOpenDisplay(IntPtr name);

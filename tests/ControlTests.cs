@@ -11,17 +11,6 @@ using WELROFEN.PivotChartNet;
 /// </summary>
 public class ControlTests
 {
-    private static T Member<T>(PivotChartNet control, string name) =>
-        (T)typeof(PivotChartNet).GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(control);
-
-    /// <summary>A toolbar button or menu item by its Name (Mono's Items.Find misses menus).</summary>
-    private static ToolStripItem Item(PivotChartNet control, string name)
-    {
-        IEnumerable<ToolStripItem> All(ToolStripItemCollection items) => items.Cast<ToolStripItem>()
-            .SelectMany(i => new[] { i }.Concat(i is ToolStripDropDownItem d ? All(d.DropDownItems) : Enumerable.Empty<ToolStripItem>()));
-        return All(Member<ToolStrip>(control, "toolStrip1").Items).Single(i => i.Name == name);
-    }
-
     [Fact]
     public void EmbedIn_makes_the_control_a_child_of_a_form_of_this_process_at_its_place()
     {
@@ -125,7 +114,7 @@ public class ControlTests
         {
             // Both show a modal MessageBox, closed from a timer.
             var about = TestHost.ClosingModals(() => pc.About());
-            var help = TestHost.ClosingModals(() => Item((PivotChartNet)pc, "btnTBHelp").PerformClick());
+            var help = TestHost.ClosingModals(() => TestHost.Item((PivotChartNet)pc, "btnTBHelp").PerformClick());
             Assert.StartsWith("WELROFEN.PivotChartNet|", Assert.Single(about));
             Assert.Equal(about, help);
         }
@@ -227,7 +216,7 @@ public class ControlTests
             control.CustomSummary += (function, arguments, data) => { received.Add(arguments); return 0; };
             control.SummaryTypeChanged += (field, type, args) => received.Add((double[])args);
             ((IPivotChartNet)control).AddCustomSummary("Range(1 2)");
-            var item = Item(control, "Range(1 2)");
+            var item = TestHost.Item(control, "Range(1 2)");
             if (typed == null)
                 TestHost.ClosingModals(() => item.PerformClick()); // Cancel, from a timer
             else
@@ -260,7 +249,7 @@ public class ControlTests
         using (form)
         {
             // The preview is modal, closed from a timer.
-            var preview = Assert.Single(TestHost.ClosingModals(() => Item(control, item).PerformClick()));
+            var preview = Assert.Single(TestHost.ClosingModals(() => TestHost.Item(control, item).PerformClick()));
             // The grid shows its totals, the chart leaves them out; each has a North line.
             Assert.Equal(what != "chart", preview.Contains("Grand Total"));
             Assert.Equal(what == "both" ? 2 : 1, preview.Split(new[] { "North" }, StringSplitOptions.None).Length - 1);
@@ -275,7 +264,7 @@ public class ControlTests
         var control = TestHost.Create(out Form form, changed);
         using (form)
         {
-            Item(control, "btnTBMoveLegend").PerformClick();
+            TestHost.Item(control, "btnTBMoveLegend").PerformClick();
             Assert.Equal("MoveLegend: rightoutside, center", changed.Last());
         }
     }
@@ -288,8 +277,8 @@ public class ControlTests
         var control = TestHost.CreatePopulated(out Form form);
         using (form)
         {
-            var pivotLock = Member<PivotLock>(control, "pivotLock");
-            var grid = Member<PivotGridControl>(control, "pivotGridControl1");
+            var pivotLock = TestHost.Member<PivotLock>(control, "pivotLock");
+            var grid = TestHost.Member<PivotGridControl>(control, "pivotGridControl1");
             var sales = Enumerable.Range(0, grid.Fields.Count).Select(i => grid.Fields[i]).Single(f => f.FieldName == "Sales");
             string sums = TestHost.Copied(control);
             sales.Width = 1;

@@ -4,9 +4,6 @@ using WELROFEN.PivotChartNet;
 
 public class ExcelTests
 {
-    private static IEnumerable<Control> Descendants(Control control) =>
-        control.Controls.Cast<Control>().SelectMany(c => new[] { c }.Concat(Descendants(c)));
-
     /// <summary>The toolbar's Start Excel button exports the grid, opens it in (the stand-in of)
     /// Excel, fits the columns, shows Excel and hides the "Starting Excel..." window again.</summary>
     [Fact]
@@ -17,7 +14,7 @@ public class ExcelTests
         try
         {
             Excel.Application.LastCreated = null;
-            Descendants(pc).OfType<ToolStrip>().SelectMany(t => t.Items.Find("btnTBStartExcel", true)).Single().PerformClick();
+            TestHost.Item(pc, "btnTBStartExcel").PerformClick();
 
             var excel = Excel.Application.LastCreated;
             Assert.True(excel.Visible);
@@ -25,7 +22,7 @@ public class ExcelTests
             var rows = excel.ActiveSheet.Sheet.Cast<IRow>().Select(row => string.Join(",", row.Cells.Select(cell =>
                 cell.CellType == CellType.Numeric ? cell.NumericCellValue.ToString(CultureInfo.InvariantCulture) : cell.StringCellValue)));
             Assert.Equal("Region,2020 | Sales,2021 | Sales,Grand Total | Sales\nNorth,10,20,30\nSouth,35,40,75\nGrand Total,45,60,105", string.Join("\n", rows));
-            Assert.DoesNotContain(Application.OpenForms.Cast<Form>(), f => Descendants(f).Any(c => c.Text.StartsWith("Starting Excel")));
+            Assert.DoesNotContain(Application.OpenForms.Cast<Form>(), f => TestHost.Descendants(f).Any(c => c.Text.StartsWith("Starting Excel")));
             Assert.Contains("ExcelStarted: 1", changed);
         }
         finally { form.Dispose(); }

@@ -12,9 +12,6 @@ using WELROFEN.PivotChartNet;
 /// </summary>
 public class GridTests
 {
-    private static T Member<T>(PivotChartNet control, string name) =>
-        (T)typeof(PivotChartNet).GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(control);
-
     /// <summary>All cells as CopyToClipboard copies them, cells joined by ',' and rows by '|'.</summary>
     private static string Cells(IPivotChartNet pc)
     {
@@ -125,7 +122,7 @@ public class GridTests
         var changed = new List<string>();
         Run(pc =>
         {
-            Member<ToolStripMenuItem>(pc, "mSummaryTypeMin").PerformClick();
+            TestHost.Member<ToolStripMenuItem>(pc, "mSummaryTypeMin").PerformClick();
             Assert.Contains("SummaryType: Sales, min", changed);
             Assert.Equal("10,20,10|5,40,5|5,20,5", Cells(pc));
         }, changed: changed);
@@ -146,7 +143,7 @@ public class GridTests
             Assert.Equal(" , ,10|25, ,35|25,20,35", Cells(pc));
             pc.RemoveCustomSummary("range");
             Assert.Equal("average", pc.GetSummaryType("Sales"));
-            Assert.DoesNotContain(Member<ToolStripDropDownButton>(control, "btnTBSummaryType").DropDownItems.Cast<ToolStripItem>(), i => i.Text == "Range");
+            Assert.DoesNotContain(TestHost.Member<ToolStripDropDownButton>(control, "btnTBSummaryType").DropDownItems.Cast<ToolStripItem>(), i => i.Text == "Range");
         });
     }
 
@@ -167,7 +164,7 @@ public class GridTests
         var changed = new List<string>();
         Run(pc =>
         {
-            Member<ToolStripMenuItem>(pc, "mSDTPercentOfGrandTotal").PerformClick();
+            TestHost.Member<ToolStripMenuItem>(pc, "mSDTPercentOfGrandTotal").PerformClick();
             Assert.Contains("SummaryDisplayType: Sales, percentofgrandtotal", changed);
             Assert.Equal("10%,19%,29%|33%,38%,71%|43%,57%,100%", Cells(pc));
         }, changed: changed);
@@ -198,7 +195,7 @@ public class GridTests
             pc.SetDecimals("Sales", 1);
             Assert.Contains("Decimals: Sales, 1", changed);
             Assert.StartsWith("10.0,20.0,30.0|", Cells(pc));
-            Member<ToolStripMenuItem>(pc, "mTBdecimals3").PerformClick();
+            TestHost.Member<ToolStripMenuItem>(pc, "mTBdecimals3").PerformClick();
             Assert.Contains("Decimals: Sales, 3", changed);
             Assert.StartsWith("10.000,20.000,30.000|", Cells(pc));
         }, changed: changed);
@@ -210,7 +207,7 @@ public class GridTests
         Run(control =>
         {
             IPivotChartNet pc = control;
-            var grid = Member<PivotGridControl>(control, "pivotGridControl1");
+            var grid = TestHost.Member<PivotGridControl>(control, "pivotGridControl1");
             pc.SetColumnWidth("Region", 150);
             Assert.Equal(150, grid.Fields[0].Width);
             pc.EnableColumnFit = false;
@@ -275,23 +272,6 @@ public class GridTests
         });
     }
 
-    /// <summary>Clicks a File menu item and answers its save dialog (a modal window) with the path.</summary>
-    private static void SaveAs(PivotChartNet control, string item, string path)
-    {
-        var timer = new System.Windows.Forms.Timer { Interval = 200 };
-        timer.Tick += (s, e) =>
-        {
-            Form dialog = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Modal);
-            if (dialog == null) return;
-            timer.Stop();
-            dialog.Controls.OfType<ComboBox>().First(c => c.DropDownStyle != ComboBoxStyle.DropDownList).Text = path;
-            dialog.Controls.OfType<Button>().First(b => b.Text == "Save").PerformClick();
-        };
-        timer.Start();
-        try { Member<ToolStripMenuItem>(control, item).PerformClick(); }
-        finally { timer.Dispose(); }
-    }
-
     [Theory]
     [InlineData("mTBExportToCSV", "ExportToCSV", "Region,2020 | Sales,2021 | Sales,Grand Total | Sales")]
     [InlineData("mTBExportToText", "ExportToText", "Region\t2020 | Sales\t2021 | Sales\tGrand Total | Sales")]
@@ -303,7 +283,7 @@ public class GridTests
         {
             try
             {
-                SaveAs(control, item, path);
+                TestHost.SavingAs(path, () => TestHost.Member<ToolStripMenuItem>(control, item).PerformClick());
                 Assert.Contains(what + ": " + path, changed);
                 Assert.Equal(header, File.ReadAllLines(path)[0]);
                 Assert.Equal(4, File.ReadAllLines(path).Length);
@@ -328,7 +308,7 @@ public class GridTests
         var changed = new List<string>();
         Run(control =>
         {
-            var grid = Member<PivotGridControl>(control, "pivotGridControl1");
+            var grid = TestHost.Member<PivotGridControl>(control, "pivotGridControl1");
             changed.Clear();
             Mouse(grid, 0x201, 1, 1);
             Mouse(grid, 0x202, 1, 1);
@@ -342,8 +322,8 @@ public class GridTests
     {
         Run(control =>
         {
-            Mouse(Member<PivotGridControl>(control, "pivotGridControl1"), 0x200, 2, 0);
-            Assert.Equal("Sales:\nsum\n\n0 decimals\n30", Member<ToolTipController>(control, "toolTipController1").ActiveInfo.Text);
+            Mouse(TestHost.Member<PivotGridControl>(control, "pivotGridControl1"), 0x200, 2, 0);
+            Assert.Equal("Sales:\nsum\n\n0 decimals\n30", TestHost.Member<ToolTipController>(control, "toolTipController1").ActiveInfo.Text);
         });
     }
 

@@ -67,6 +67,38 @@ internal static class TestHost
         return Clipboard.GetText();
     }
 
+    public static T Member<T>(PivotChartNet control, string name) =>
+        (T)typeof(PivotChartNet).GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(control);
+
+    public static IEnumerable<Control> Descendants(Control control) =>
+        control.Controls.Cast<Control>().SelectMany(c => new[] { c }.Concat(Descendants(c)));
+
+    /// <summary>A toolbar button or menu item by its Name (Mono's Items.Find misses menus).</summary>
+    public static ToolStripItem Item(PivotChartNet control, string name)
+    {
+        IEnumerable<ToolStripItem> All(ToolStripItemCollection items) => items.Cast<ToolStripItem>()
+            .SelectMany(i => new[] { i }.Concat(i is ToolStripDropDownItem d ? All(d.DropDownItems) : Enumerable.Empty<ToolStripItem>()));
+        return Descendants(control).OfType<ToolStrip>().SelectMany(t => All(t.Items)).Single(i => i.Name == name);
+    }
+
+    /// <summary>Runs <paramref name="action"/>, answering the (Mono) save dialog it opens with
+    /// <paramref name="file"/> from a timer.</summary>
+    public static void SavingAs(string file, Action action)
+    {
+        var timer = new System.Windows.Forms.Timer { Interval = 200 };
+        timer.Tick += (s, e) =>
+        {
+            foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList())
+            {
+                Descendants(f).OfType<ComboBox>().First(c => c.GetType() == typeof(ComboBox) && c.DropDownStyle == ComboBoxStyle.DropDown).Text = file;
+                Descendants(f).OfType<Button>().First(b => b.Text.Replace("&", "") == "Save").PerformClick();
+            }
+        };
+        timer.Start();
+        try { action(); }
+        finally { timer.Stop(); timer.Dispose(); }
+    }
+
     /// <summary>Runs <paramref name="action"/>, closing every modal window (MessageBox, dialog,
     /// preview) that it opens from a timer; returns the texts of the windows it closed.</summary>
     public static List<string> ClosingModals(Action action, DialogResult result = DialogResult.Cancel)
