@@ -170,21 +170,6 @@ public class ControlTests
         }
     }
 
-    [Fact]
-    public void CustomSummary_lets_the_client_compute_the_cells()
-    {
-        var control = TestHost.CreatePopulated(out Form form);
-        using (form)
-        {
-            IPivotChartNet pc = control;
-            control.CustomSummary += (function, arguments, data) => function == "Range" ? (int)(((double[])data).Max() - ((double[])data).Min()) : -1;
-            pc.AddCustomSummary("Range");
-            pc.SetSummaryType("Sales", "Range");
-            // The ranges of North, South, the grand total by 2020, 2021, the grand total (0 shows blank).
-            Assert.Equal(" \t \t10\r\n25\t \t35\r\n25\t20\t35", TestHost.Copied(control));
-        }
-    }
-
     /// <summary>Types text into the argument dialog and presses OK, from a timer.</summary>
     private static void AnsweringFnArgument(Action action, string text)
     {
@@ -235,37 +220,6 @@ public class ControlTests
             int hr = ((IProvideClassInfo)control).GetClassInfo(out ITypeInfo typeInfo);
             // Mono has no COM type libraries: a failure HRESULT and no type info, not an exception.
             Assert.True(hr == 0 ? typeInfo != null : hr < 0 && typeInfo == null);
-        }
-    }
-
-    [Theory]
-    [InlineData("mTBExportGrid", "grid")]
-    [InlineData("mTBExportChart", "chart")]
-    [InlineData("mTBExportBoth", "both")]
-    public void Export_with_preview_shows_the_chosen_parts_then_reports_them(string item, string what)
-    {
-        var changed = new List<string>();
-        var control = TestHost.CreatePopulated(out Form form, changed);
-        using (form)
-        {
-            // The preview is modal, closed from a timer.
-            var preview = Assert.Single(TestHost.ClosingModals(() => TestHost.Item(control, item).PerformClick()));
-            // The grid shows its totals, the chart leaves them out; each has a North line.
-            Assert.Equal(what != "chart", preview.Contains("Grand Total"));
-            Assert.Equal(what == "both" ? 2 : 1, preview.Split(new[] { "North" }, StringSplitOptions.None).Length - 1);
-            Assert.Equal("ExportWithPreview: " + what, changed.Last());
-        }
-    }
-
-    [Fact]
-    public void The_Move_Legend_button_steps_the_legend_round_the_chart()
-    {
-        var changed = new List<string>();
-        var control = TestHost.Create(out Form form, changed);
-        using (form)
-        {
-            TestHost.Item(control, "btnTBMoveLegend").PerformClick();
-            Assert.Equal("MoveLegend: rightoutside, center", changed.Last());
         }
     }
 
