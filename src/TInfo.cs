@@ -12,8 +12,7 @@ namespace WELROFEN.Excel
 
         /// <summary>
         /// Shows text centred over owner, in fore on back inside a border of borderWidth pixels in
-        /// fore; painted at once, since the caller then keeps the thread busy. With seconds above
-        /// 0 it closes itself after them, else at Hide.
+        /// fore; painted at once, since the caller then keeps the thread busy.
         /// </summary>
         public static void Show(Control owner, string text, Color back, Color fore, bool bold, int borderWidth, int seconds)
         {
@@ -34,13 +33,6 @@ namespace WELROFEN.Excel
             window.CenterOn(owner);
             window.Show();
             window.Refresh();
-            if (seconds > 0)
-            {
-                Form shown = window;
-                var timer = new System.Windows.Forms.Timer { Interval = seconds * 1000 };
-                timer.Tick += (sender, e) => { timer.Dispose(); if (window == shown) Hide(); };
-                timer.Start();
-            }
         }
 
         public static void Hide()

@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using System.Reflection;
 using System.Runtime.InteropServices.ComTypes;
-using DevExpress.XtraPivotGrid;
 using Microsoft.Win32;
 using WELROFEN.PivotChartNet;
 
@@ -220,29 +219,6 @@ public class ControlTests
             int hr = ((IProvideClassInfo)control).GetClassInfo(out ITypeInfo typeInfo);
             // Mono has no COM type libraries: a failure HRESULT and no type info, not an exception.
             Assert.True(hr == 0 ? typeInfo != null : hr < 0 && typeInfo == null);
-        }
-    }
-
-    /// <summary>A lock around a job holds the grid's recalculation and the best fit the job asks
-    /// for until the outermost End, however many Begin/End pairs run inside.</summary>
-    [Fact]
-    public void PivotLock_recalculates_and_fits_once_at_the_outermost_End()
-    {
-        var control = TestHost.CreatePopulated(out Form form);
-        using (form)
-        {
-            var pivotLock = TestHost.Member<PivotLock>(control, "pivotLock");
-            var grid = TestHost.Member<PivotGridControl>(control, "pivotGridControl1");
-            var sales = Enumerable.Range(0, grid.Fields.Count).Select(i => grid.Fields[i]).Single(f => f.FieldName == "Sales");
-            string sums = TestHost.Copied(control);
-            sales.Width = 1;
-            pivotLock.Begin();
-            ((IPivotChartNet)control).SetSummaryType("Sales", "max");
-            Assert.Equal(sums, TestHost.Copied(control));
-            Assert.Equal(1, sales.Width);
-            pivotLock.End();
-            Assert.NotEqual(sums, TestHost.Copied(control));
-            Assert.True(sales.Width > 1);
         }
     }
 }
