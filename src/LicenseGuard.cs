@@ -126,13 +126,17 @@ namespace WELROFEN.Licensing
                 return;
             using (var rk = Registry.CurrentUser.CreateSubKey(RegistryPath))
             {
-                var stored = rk.GetValue(FirstUseValue) as string;
+                var stored = rk.GetValue(FirstUseValue);
                 if (stored == null)
                 {
                     stored = DateTime.Today.ToString(DateFormat, CultureInfo.InvariantCulture);
                     rk.SetValue(FirstUseValue, stored);
                 }
-                firstUse = DateTime.ParseExact(stored, DateFormat, CultureInfo.InvariantCulture);
+                // A value that is no date counts as an expired trial; one after today as today.
+                if (!DateTime.TryParseExact(stored as string, DateFormat, CultureInfo.InvariantCulture, DateTimeStyles.None, out firstUse))
+                    firstUse = DateTime.MinValue;
+                else if (firstUse > DateTime.Today)
+                    firstUse = DateTime.Today;
                 license = Verify(rk.GetValue(KeyValue) as string);
             }
             loaded = true;
@@ -168,8 +172,8 @@ namespace WELROFEN.Licensing
                         : DateTime.ParseExact(fields[1], DateFormat, CultureInfo.InvariantCulture)
                 };
             }
-            catch (FormatException) { return null; }
-            catch (CryptographicException) { return null; }
+            // Whatever a malformed key makes the parsing or the verification throw, it does not verify.
+            catch (Exception) { return null; }
         }
 
         private static string ComputeMachineCode()

@@ -424,6 +424,7 @@ public partial class PivotChartNet : EmbeddableUserControl, IPivotChartNet, IPro
         // Any earlier copy is deleted first so each run exports afresh. File.Delete throws if that
         // copy is still held open by another process.
         string text = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData), "pivotChart.xlsx");
+        Directory.CreateDirectory(Path.GetDirectoryName(text));
         if (File.Exists(text))
         {
             File.Delete(text);

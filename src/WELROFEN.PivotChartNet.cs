@@ -310,7 +310,7 @@ namespace WELROFEN.PivotChartNet
 				{
 					// set the area
 					pivotField.Area = "data";
-					pivotField.SummaryType = summaryTypes[i];
+					pivotField.SummaryType = SetCustomSummaryField(pivotField, summaryTypes[i]);
 					pivotField.SummaryDisplayType = summaryDisplayTypes[i];
 					pivotField.FormatString = formatStrings[i];
 					pivotField.PctFormatString = pctFormatStrings[i];

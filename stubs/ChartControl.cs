@@ -14,6 +14,7 @@ public class ChartControl : Control
     private static readonly Color[] Palette = { Color.SteelBlue, Color.IndianRed, Color.OliveDrab, Color.DarkOrange, Color.MediumPurple, Color.Teal, Color.Goldenrod, Color.SlateGray };
 
     private object dataSource;
+    private readonly List<string> arguments = new List<string>();
 
     public ChartControl()
     {
@@ -78,6 +79,7 @@ public class ChartControl : Control
     internal void Rebuild()
     {
         Series.Items.Clear();
+        arguments.Clear();
         if (dataSource is PivotGridControl grid)
         {
             var cells = grid.Cells;
@@ -103,6 +105,7 @@ public class ChartControl : Control
                 }
                 Series.Items.Add(series);
             }
+            arguments.AddRange(Enumerable.Range(0, cells.RowCount).Select(cells.GetRowText).Where(a => Series.Items.Any(s => s.Points.Any(p => p.Argument == a))).Distinct());
         }
         var args = new CustomizeResolveOverlappingModeEventArgs(ResolveOverlappingMode);
         PivotChartingCustomizeResolveOverlappingMode?.Invoke(this, args);
@@ -111,11 +114,11 @@ public class ChartControl : Control
     }
 
     /// <summary>The series' points as a table: a header of the series' names, then one line per
-    /// argument with each series' value.</summary>
+    /// argument, in the grid's row order, with each series' value.</summary>
     internal List<string[]> GetPointTable()
     {
         var table = new List<string[]> { new[] { "" }.Concat(Series.Items.Select(s => s.Name)).ToArray() };
-        foreach (string argument in Series.Items.SelectMany(s => s.Points).Select(p => p.Argument).Distinct())
+        foreach (string argument in arguments)
             table.Add(new[] { argument }.Concat(Series.Items.Select(s => s.Points.FirstOrDefault(p => p.Argument == argument)?.Value.ToString() ?? "")).ToArray());
         return table;
     }
@@ -136,7 +139,6 @@ public class ChartControl : Control
         var shown = Series.Items.ToList();
         if (Legend.Visibility != DefaultBoolean.False && shown.Count > 0)
             plot = PaintLegend(g, plot, shown);
-        var arguments = shown.SelectMany(s => s.Points).Select(p => p.Argument).Distinct().ToList();
         plot = Rectangle.FromLTRB(plot.Left, plot.Top, plot.Right, plot.Bottom - Font.Height - 2);
         if (arguments.Count == 0 || plot.Width < 10 || plot.Height < 10)
             return;

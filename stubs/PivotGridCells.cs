@@ -28,10 +28,10 @@ namespace DevExpress.XtraPivotGrid
 
         public int ColumnCount => columns.Count;
 
-        /// <summary>The selected cells: X and Width count columns, Y and Height rows.</summary>
+        /// <summary>The selected cells, as set and clipped to the grid: X and Width count columns, Y and Height rows.</summary>
         public Rectangle Selection
         {
-            get { return selection; }
+            get { return Rectangle.Intersect(selection, new Rectangle(0, 0, ColumnCount, RowCount)); }
             set
             {
                 if (value == selection) return;
@@ -147,7 +147,6 @@ namespace DevExpress.XtraPivotGrid
                     values[r, c] = Display(dataFields[k], summaries[k], allRows, allColumns, rows[r].Index, column.Index);
                     texts[r, c] = dataFields[k].CellFormat.Format(values[r, c]);
                 }
-            selection = Rectangle.Intersect(selection, new Rectangle(0, 0, ColumnCount, RowCount));
             FocusedCell = new Point(Math.Min(FocusedCell.X, Math.Max(0, ColumnCount - 1)), Math.Min(FocusedCell.Y, Math.Max(0, RowCount - 1)));
         }
 

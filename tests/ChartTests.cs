@@ -440,6 +440,27 @@ public class ChartTests : IDisposable
         }
     }
 
+    /// <summary>A filter that brings rows back brings them back into the selection and the chart;
+    /// the chart's points follow the grid's rows even where a series lacks one (South in 2024).</summary>
+    [Fact]
+    public void FilterRoundTrip_TheChartKeepsTheSelectionAndTheGridsRowOrder()
+    {
+        var control = TestHost.Create(out var form);
+        using (form)
+        {
+            IPivotChartNet pc = control;
+            pc.Populate(TestHost.Layout(new[] { "Region", "Year", "Sales" },
+                new object[] { new[] { "East", "East", "North", "North", "South", "West", "West" }, new[] { 2024, 2025, 2024, 2025, 2025, 2024, 2025 }, new[] { 1.0, 2, 3, 4, 5, 6, 7 } },
+                new[] { "row", "col", "data" }, new[] { "", "", "sum" }));
+            pc.FilterValues("Region", new[] { "East", "West" });
+            pc.FilterValues("Region", new[] { "East", "North", "South", "West" });
+            string file = TempFile(".xls");
+            pc.SaveChartToXls(file);
+
+            Assert.Equal(new[] { "|2024 | Sales|2025 | Sales", "East|1|2", "North|3|4", "South||5", "West|6|7" }, Sheet(file));
+        }
+    }
+
     [Fact]
     public void MaxAllowedSeries_KeepsTheFirstSeries()
     {

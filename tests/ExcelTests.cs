@@ -5,12 +5,15 @@ using WELROFEN.PivotChartNet;
 public class ExcelTests
 {
     /// <summary>The toolbar's Start Excel button exports the grid, opens it in (the stand-in of)
-    /// Excel, fits the columns, shows Excel and hides the "Starting Excel..." window again.</summary>
+    /// Excel, fits the columns, shows Excel and hides the "Starting Excel..." window again; on a
+    /// new account too, whose local application data folder (Mono: $XDG_DATA_HOME) is not there yet.</summary>
     [Fact]
     public void StartExcel_button_opens_the_grid_in_Excel()
     {
         var changed = new List<string>();
         var pc = TestHost.CreatePopulated(out Form form, changed);
+        string dataHome = Environment.GetEnvironmentVariable("XDG_DATA_HOME");
+        Environment.SetEnvironmentVariable("XDG_DATA_HOME", Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N"), "share"));
         try
         {
             Excel.Application.LastCreated = null;
@@ -25,6 +28,10 @@ public class ExcelTests
             Assert.DoesNotContain(Application.OpenForms.Cast<Form>(), f => TestHost.Descendants(f).Any(c => c.Text.StartsWith("Starting Excel")));
             Assert.Contains("ExcelStarted: 1", changed);
         }
-        finally { form.Dispose(); }
+        finally
+        {
+            Environment.SetEnvironmentVariable("XDG_DATA_HOME", dataHome);
+            form.Dispose();
+        }
     }
 }

@@ -137,9 +137,13 @@ public class GridTests
             // The host's APL function: the range of the cell's values.
             control.CustomSummary += (function, arguments, data) => (int)(((double[])data).Max() - ((double[])data).Min());
             pc.AddCustomSummary("Range");
+            // SetDataArea takes a summary type it does not know as a custom summary.
+            pc.SetDataArea(new[] { "Sales" }, new[] { "Range" }, new[] { "" }, new[] { "" }, new[] { "" });
+            // A zero shows as a blank (the format's third section).
+            Assert.Equal(" , ,10|25, ,35|25,20,35", Cells(pc));
+            pc.SetSummaryType("Sales", "sum");
             pc.SetSummaryType("Sales", "Range");
             Assert.Equal("custom", pc.GetSummaryType("Sales"));
-            // A zero shows as a blank (the format's third section).
             Assert.Equal(" , ,10|25, ,35|25,20,35", Cells(pc));
             pc.RemoveCustomSummary("range");
             Assert.Equal("average", pc.GetSummaryType("Sales"));
