@@ -105,7 +105,8 @@ public class ChartControl : Control
                 }
                 Series.Items.Add(series);
             }
-            arguments.AddRange(Enumerable.Range(0, cells.RowCount).Select(cells.GetRowText).Where(a => Series.Items.Any(s => s.Points.Any(p => p.Argument == a))).Distinct());
+            var pointed = new HashSet<string>(Series.Items.SelectMany(s => s.Points).Select(p => p.Argument));
+            arguments.AddRange(Enumerable.Range(0, cells.RowCount).Select(cells.GetRowText).Where(pointed.Contains).Distinct());
         }
         var args = new CustomizeResolveOverlappingModeEventArgs(ResolveOverlappingMode);
         PivotChartingCustomizeResolveOverlappingMode?.Invoke(this, args);
