@@ -132,11 +132,9 @@ namespace WELROFEN.Licensing
                     stored = DateTime.Today.ToString(DateFormat, CultureInfo.InvariantCulture);
                     rk.SetValue(FirstUseValue, stored);
                 }
-                // A value that is no date counts as an expired trial; one after today as today.
-                if (!DateTime.TryParseExact(stored as string, DateFormat, CultureInfo.InvariantCulture, DateTimeStyles.None, out firstUse))
+                // A value that is no date, or one after today (the clock set back), counts as an expired trial.
+                if (!DateTime.TryParseExact(stored as string, DateFormat, CultureInfo.InvariantCulture, DateTimeStyles.None, out firstUse) || firstUse > DateTime.Today)
                     firstUse = DateTime.MinValue;
-                else if (firstUse > DateTime.Today)
-                    firstUse = DateTime.Today;
                 license = Verify(rk.GetValue(KeyValue) as string);
             }
             loaded = true;

@@ -611,6 +611,12 @@ namespace WELROFEN.PivotChartNet
 		{
 			string formatStringBak = formatString;
 
+			// Any number of decimals outside 0 to 6 shows all the decimals, as SetDecimals does.
+			if (decimals < 0 || decimals > 6)
+			{
+				decimals = 16;
+			}
+
 			if (!formatString.Contains(";") && !formatString.Contains("."))
 			{
 				formatString = formatString.TrimEnd() + ".";

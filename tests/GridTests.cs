@@ -206,6 +206,17 @@ public class GridTests
     }
 
     [Fact]
+    public void SetDecimals_outside_0_to_6_shows_16_decimals_of_a_format_string()
+    {
+        Run(pc =>
+        {
+            pc.SetFormatString("Sales", "#,##0.00");
+            pc.SetDecimals("Sales", -1);
+            Assert.Equal(16, pc.GetFormatString("Sales").Split(';')[0].Split('.')[1].Length);
+        });
+    }
+
+    [Fact]
     public void SetColumnWidth_sets_a_width_or_fits_the_column_to_its_texts_even_without_EnableColumnFit()
     {
         Run(control =>

@@ -51,13 +51,13 @@ public class LicenseTests
     [Theory]
     [InlineData(29, 1, "Trial: 1 day(s) remaining (expires {0}).")]
     [InlineData(30, 0, Expired)]
-    [InlineData(-5, 30, "Trial: 30 day(s) remaining (expires {0}).")]
+    [InlineData(-5, 0, Expired)]
     public void Trial_days_count_from_the_stored_first_use(int daysAgo, int days, string status)
     {
         WithControl(pc => WithFirstUse(daysAgo, () =>
         {
             Assert.Equal(days, pc.DaysRemaining());
-            Assert.Equal(string.Format(status, DateTime.Today.AddDays(30 - Math.Max(0, daysAgo)).ToString("yyyy-MM-dd")), pc.Status());
+            Assert.Equal(string.Format(status, DateTime.Today.AddDays(30 - daysAgo).ToString("yyyy-MM-dd")), pc.Status());
         }));
     }
 
