@@ -936,7 +936,7 @@ namespace WELROFEN.PivotChartNet {
         public static string Dump(this bool[] data) {
             var text = "";
             for (var i = 0; i < data.Length; i++) {
-                text = text + " " + (data[i] ? 0 : 1);
+                text = text + " " + (data[i] ? 1 : 0);
             }
             return text.Trim();
         }

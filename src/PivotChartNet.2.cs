@@ -162,10 +162,10 @@ public partial class PivotChartNet : EmbeddableUserControl, IPivotChartNet, IPro
     {
         get
         {
-            // Index 0 holds the main title whenever ChartSubTitle has run, so this getter returns
-            // the same text as ChartTitle.
-            if (chartControl1.Titles.Count > 0)
-                return chartControl1.Titles[0].Text;
+            // Index 0 holds the main title whenever ChartSubTitle has run, so the subtitle is at
+            // index 1.
+            if (chartControl1.Titles.Count > 1)
+                return chartControl1.Titles[1].Text;
             return "";
         }
         set
@@ -226,9 +226,8 @@ public partial class PivotChartNet : EmbeddableUserControl, IPivotChartNet, IPro
             pivotChartLayout.ChartType = value.Trim().ToLower();
             try
             {
-                // The chart is hidden while its view is rebuilt and is shown again only at the end
-                // of the try block. If any step throws, it stays hidden until a later call gets
-                // through.
+                // The chart is hidden while its view is rebuilt and is shown again in the finally
+                // block, also when a step throws.
                 chartControl1.Visible = false;
                 // Cleared so the tooltip below changes only when this call sets a new item, never
                 // from an earlier chart type.
@@ -536,10 +535,9 @@ public partial class PivotChartNet : EmbeddableUserControl, IPivotChartNet, IPro
                 {
                     leg.AlignmentHorizontal = LegendAlignmentHorizontal.RightOutside;
                     leg.AlignmentVertical = LegendAlignmentVertical.Top;
-                    // Control.Scale multiplies the current bounds, so each 3D selection doubles
-                    // the width and height of the chart control and its children. A factor of 1.0
-                    // leaves them unchanged.
-                    chartControl1.Scale(new SizeF(2.0f, 2.0f));
+                    // Control.Scale multiplies the current bounds. A factor of 1.0 leaves them
+                    // unchanged.
+                    chartControl1.Scale(new SizeF(1.0f, 1.0f));
                 }
                 else
                 {
@@ -575,6 +573,10 @@ public partial class PivotChartNet : EmbeddableUserControl, IPivotChartNet, IPro
             catch (Exception exx)
             {
                 MessageBox.Show(exx.MessageEx());
+            }
+            finally
+            {
+                chartControl1.Visible = true;
             }
         }
     }

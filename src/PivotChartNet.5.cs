@@ -448,6 +448,10 @@ public partial class PivotChartNet : EmbeddableUserControl, IPivotChartNet, IPro
         // same remaining text under both naming schemes.
         string st = toolStripMenuItem.Name.Replace("ToolStripMenuItem", "").Trim().ToLower();
         PivotGridField selectedField = GetSelectedField();
+        if (selectedField == null)
+        {
+            return;
+        }
         SetSummaryDisplayType(selectedField.FieldName, st);
     }
 
@@ -456,6 +460,10 @@ public partial class PivotChartNet : EmbeddableUserControl, IPivotChartNet, IPro
         ToolStripMenuItem toolStripMenuItem = sender as ToolStripMenuItem;
         string st = toolStripMenuItem.Name.Replace("ToolStripMenuItem", "").Trim().ToLower();
         PivotGridField selectedField = GetSelectedField();
+        if (selectedField == null)
+        {
+            return;
+        }
         SetSummaryType(selectedField.FieldName, st);
     }
 
@@ -507,6 +515,10 @@ public partial class PivotChartNet : EmbeddableUserControl, IPivotChartNet, IPro
         // gives "abc".
         string st = toolStripMenuItem.Name.Replace("mSDT", "").Trim().ToLower();
         PivotGridField selectedField = GetSelectedField();
+        if (selectedField == null)
+        {
+            return;
+        }
         SetSummaryDisplayType(selectedField.FieldName, st);
     }
 
@@ -553,6 +565,10 @@ public partial class PivotChartNet : EmbeddableUserControl, IPivotChartNet, IPro
                 break;
         }
         PivotGridField selectedField = GetSelectedField();
+        if (selectedField == null)
+        {
+            return;
+        }
         SetDecimals(selectedField.FieldName, decimals);
     }
 

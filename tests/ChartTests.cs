@@ -90,13 +90,13 @@ public class ChartTests : IDisposable
             var titles = Chart(control).Titles;
             Assert.Equal(2, titles.Count);
             Assert.Equal("Sales", control.ChartTitle);
-            Assert.Equal("by region", titles[1].Text);
+            Assert.Equal("by region", control.ChartSubTitle);
             Assert.True(titles[0].Font.Size > titles[1].Font.Size);
 
             // A new title drops the subtitle.
             control.ChartTitle = "Totals";
             Assert.Equal(1, titles.Count);
-            Assert.Equal("Totals", control.ChartSubTitle);
+            Assert.Equal("", control.ChartSubTitle);
         }
     }
 

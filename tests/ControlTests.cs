@@ -211,6 +211,12 @@ public class ControlTests
     }
 
     [Fact]
+    public void Dump_writes_a_boolean_array_as_APL_ones_and_zeros()
+    {
+        Assert.Equal("1 0", new[] { true, false }.Dump());
+    }
+
+    [Fact]
     public void GetClassInfo_answers_an_HRESULT()
     {
         var control = TestHost.Create(out Form form);

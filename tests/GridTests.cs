@@ -171,6 +171,11 @@ public class GridTests
             TestHost.Member<ToolStripMenuItem>(pc, "mSDTPercentOfGrandTotal").PerformClick();
             Assert.Contains("SummaryDisplayType: Sales, percentofgrandtotal", changed);
             Assert.Equal("10%,19%,29%|33%,38%,71%|43%,57%,100%", Cells(pc));
+            // Without a data field the menu does nothing.
+            pc.ResetAreas();
+            int count = changed.Count;
+            TestHost.Member<ToolStripMenuItem>(pc, "mSDTPercentOfRow").PerformClick();
+            Assert.Equal(count, changed.Count);
         }, changed: changed);
     }
 
@@ -202,6 +207,10 @@ public class GridTests
             TestHost.Member<ToolStripMenuItem>(pc, "mTBdecimals3").PerformClick();
             Assert.Contains("Decimals: Sales, 3", changed);
             Assert.StartsWith("10.000,20.000,30.000|", Cells(pc));
+            pc.ResetAreas();
+            int count = changed.Count;
+            TestHost.Member<ToolStripMenuItem>(pc, "mTBdecimals1").PerformClick();
+            Assert.Equal(count, changed.Count);
         }, changed: changed);
     }
 
