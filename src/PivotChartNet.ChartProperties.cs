@@ -27,7 +27,7 @@ public partial class PivotChartNet : EmbeddableUserControl, IPivotChartNet, IPro
             // A null value is ignored and leaves the markers untouched.
             if (value is null)
                 return;
-            MarkerKind MK;
+            MarkerKind markerKind;
             // The trimmed, lowered text is stored even when it names no known marker. Such text
             // falls back to Circle below, while ChartMarkerType still returns the text as stored.
             markerType = value.Trim().ToLower();
@@ -35,67 +35,67 @@ public partial class PivotChartNet : EmbeddableUserControl, IPivotChartNet, IPro
             {
                 case "circle":
                     {
-                        MK = MarkerKind.Circle;
+                        markerKind = MarkerKind.Circle;
                         break;
                     }
 
                 case "cross":
                     {
-                        MK = MarkerKind.Cross;
+                        markerKind = MarkerKind.Cross;
                         break;
                     }
 
                 case "diamond":
                     {
-                        MK = MarkerKind.Diamond;
+                        markerKind = MarkerKind.Diamond;
                         break;
                     }
 
                 case "hexagon":
                     {
-                        MK = MarkerKind.Hexagon;
+                        markerKind = MarkerKind.Hexagon;
                         break;
                     }
 
                 case "invertedtriangle":
                     {
-                        MK = MarkerKind.InvertedTriangle;
+                        markerKind = MarkerKind.InvertedTriangle;
                         break;
                     }
 
                 case "pentagon":
                     {
-                        MK = MarkerKind.Pentagon;
+                        markerKind = MarkerKind.Pentagon;
                         break;
                     }
 
                 case "plus":
                     {
-                        MK = MarkerKind.Plus;
+                        markerKind = MarkerKind.Plus;
                         break;
                     }
 
                 case "square":
                     {
-                        MK = MarkerKind.Square;
+                        markerKind = MarkerKind.Square;
                         break;
                     }
 
                 case "star":
                     {
-                        MK = MarkerKind.Star;
+                        markerKind = MarkerKind.Star;
                         break;
                     }
 
                 case "triangle":
                     {
-                        MK = MarkerKind.Triangle;
+                        markerKind = MarkerKind.Triangle;
                         break;
                     }
 
                 default:
                     {
-                        MK = MarkerKind.Circle;
+                        markerKind = MarkerKind.Circle;
                         break;
                     }
             }
@@ -110,7 +110,7 @@ public partial class PivotChartNet : EmbeddableUserControl, IPivotChartNet, IPro
                     case var @case when @case is PointSeriesView:
                         {
                             var v = (PointSeriesView)s.View;
-                            v.PointMarkerOptions.Kind = MK;
+                            v.PointMarkerOptions.Kind = markerKind;
                             break;
                         }
 
@@ -120,7 +120,7 @@ public partial class PivotChartNet : EmbeddableUserControl, IPivotChartNet, IPro
                             // on.
                             IsShowMarkers = true;
                             var v = (LineSeriesView)s.View;
-                            v.LineMarkerOptions.Kind = MK;
+                            v.LineMarkerOptions.Kind = markerKind;
                             break;
                         }
 
@@ -128,7 +128,7 @@ public partial class PivotChartNet : EmbeddableUserControl, IPivotChartNet, IPro
                         {
                             IsShowMarkers = true;
                             var v = (RadarAreaSeriesView)s.View;
-                            v.MarkerOptions.Kind = MK;
+                            v.MarkerOptions.Kind = markerKind;
                             break;
                         }
 
@@ -136,7 +136,7 @@ public partial class PivotChartNet : EmbeddableUserControl, IPivotChartNet, IPro
                         {
                             IsShowMarkers = true;
                             var v = (RadarLineSeriesView)s.View;
-                            v.LineMarkerOptions.Kind = MK;
+                            v.LineMarkerOptions.Kind = markerKind;
                             break;
                         }
                 }
@@ -173,15 +173,15 @@ public partial class PivotChartNet : EmbeddableUserControl, IPivotChartNet, IPro
             // A null value is ignored and leaves both titles as they are.
             if (value is null)
                 return;
-            string S = ChartTitle;
-            var T = new ChartTitle();
-            T.Text = value;
-            T.Font = new Font("Arial", 12, FontStyle.Bold);
+            string title = ChartTitle;
+            var subTitle = new ChartTitle();
+            subTitle.Text = value;
+            subTitle.Font = new Font("Arial", 12, FontStyle.Bold);
             // Re-setting the main title clears every title and adds it back at index 0, so the
             // subtitle added next always sits at index 1. An earlier subtitle is dropped rather
             // than stacked. With no title yet, a title with empty text takes index 0.
-            ChartTitle = S;
-            chartControl1.Titles.Add(T);
+            ChartTitle = title;
+            chartControl1.Titles.Add(subTitle);
         }
     }
 
@@ -199,13 +199,13 @@ public partial class PivotChartNet : EmbeddableUserControl, IPivotChartNet, IPro
             // A null value is ignored, but an empty string still replaces every title.
             if (value is null)
                 return;
-            var T = new ChartTitle();
-            T.Text = value;
-            T.Font = new Font("Arial", 18, FontStyle.Bold);
+            var title = new ChartTitle();
+            title.Text = value;
+            title.Font = new Font("Arial", 18, FontStyle.Bold);
             // Clearing also removes the subtitle. Set ChartTitle before ChartSubTitle, because the
             // reverse order leaves only the main title.
             chartControl1.Titles.Clear();
-            chartControl1.Titles.Add(T);
+            chartControl1.Titles.Add(title);
         }
     }
 
@@ -232,13 +232,13 @@ public partial class PivotChartNet : EmbeddableUserControl, IPivotChartNet, IPro
                 // Cleared so the tooltip below changes only when this call sets a new item, never
                 // from an earlier chart type.
                 selectedItem = null;
-                bool IsRotatable = true;
+                bool isRotatable = true;
                 switch (pivotChartLayout.ChartType)
                 {
                     case "area3d":
                         {
                             chartControl1.SeriesTemplate.View = new Area3DSeriesView();
-                            IsRotatable = false;
+                            isRotatable = false;
                             SetCheck(btnTBChartType, mCTArea3D);
                             break;
                         }
@@ -281,7 +281,7 @@ public partial class PivotChartNet : EmbeddableUserControl, IPivotChartNet, IPro
                     case "fullstackedbar3d":
                         {
                             chartControl1.SeriesTemplate.View = new FullStackedBar3DSeriesView();
-                            IsRotatable = false;
+                            isRotatable = false;
                             SetCheck(btnTBChartType, mCTFullStackedBar3D);
                             break;
                         }
@@ -296,7 +296,7 @@ public partial class PivotChartNet : EmbeddableUserControl, IPivotChartNet, IPro
                     case "line3d":
                         {
                             chartControl1.SeriesTemplate.View = new Line3DSeriesView();
-                            IsRotatable = false;
+                            isRotatable = false;
                             SetCheck(btnTBChartType, mCTLine3D);
                             break;
                         }
@@ -311,7 +311,7 @@ public partial class PivotChartNet : EmbeddableUserControl, IPivotChartNet, IPro
                     case "manhattanbar":
                         {
                             chartControl1.SeriesTemplate.View = new ManhattanBarSeriesView();
-                            IsRotatable = false;
+                            isRotatable = false;
                             SetCheck(btnTBChartType, mCTManhattanBar);
                             break;
                         }
@@ -361,7 +361,7 @@ public partial class PivotChartNet : EmbeddableUserControl, IPivotChartNet, IPro
                     case "sidebysidebar3d":
                         {
                             chartControl1.SeriesTemplate.View = new SideBySideBar3DSeriesView();
-                            IsRotatable = false;
+                            isRotatable = false;
                             SetCheck(btnTBChartType, mCTSideBySideBar3D);
                             break;
                         }
@@ -376,7 +376,7 @@ public partial class PivotChartNet : EmbeddableUserControl, IPivotChartNet, IPro
                     case "sidebysidefullstackedbar3d":
                         {
                             chartControl1.SeriesTemplate.View = new SideBySideFullStackedBar3DSeriesView();
-                            IsRotatable = false;
+                            isRotatable = false;
                             SetCheck(btnTBChartType, mCTSideBySideFullStackedBar3D);
                             break;
                         }
@@ -391,7 +391,7 @@ public partial class PivotChartNet : EmbeddableUserControl, IPivotChartNet, IPro
                     case "sidebysidestackedbar3d":
                         {
                             chartControl1.SeriesTemplate.View = new SideBySideStackedBar3DSeriesView();
-                            IsRotatable = false;
+                            isRotatable = false;
                             SetCheck(btnTBChartType, mCTSideBySideStackedBar3D);
                             break;
                         }
@@ -406,7 +406,7 @@ public partial class PivotChartNet : EmbeddableUserControl, IPivotChartNet, IPro
                     case "spline3d":
                         {
                             chartControl1.SeriesTemplate.View = new Spline3DSeriesView();
-                            IsRotatable = false;
+                            isRotatable = false;
                             SetCheck(btnTBChartType, mCTSpline3D);
                             break;
                         }
@@ -414,7 +414,7 @@ public partial class PivotChartNet : EmbeddableUserControl, IPivotChartNet, IPro
                     case "splinearea3d":
                         {
                             chartControl1.SeriesTemplate.View = new SplineArea3DSeriesView();
-                            IsRotatable = false;
+                            isRotatable = false;
                             SetCheck(btnTBChartType, mCTSplineArea3D);
                             break;
                         }
@@ -436,7 +436,7 @@ public partial class PivotChartNet : EmbeddableUserControl, IPivotChartNet, IPro
                     case "stackedarea3d":
                         {
                             chartControl1.SeriesTemplate.View = new StackedArea3DSeriesView();
-                            IsRotatable = false;
+                            isRotatable = false;
                             SetCheck(btnTBChartType, mCTStackedArea3D);
                             break;
                         }
@@ -451,7 +451,7 @@ public partial class PivotChartNet : EmbeddableUserControl, IPivotChartNet, IPro
                     case "stackedbar3d":
                         {
                             chartControl1.SeriesTemplate.View = new StackedBar3DSeriesView();
-                            IsRotatable = false;
+                            isRotatable = false;
                             SetCheck(btnTBChartType, mCTStackedBar3D);
                             break;
                         }
@@ -466,7 +466,7 @@ public partial class PivotChartNet : EmbeddableUserControl, IPivotChartNet, IPro
                     case "stackedline3d":
                         {
                             chartControl1.SeriesTemplate.View = new StackedLine3DSeriesView();
-                            IsRotatable = false;
+                            isRotatable = false;
                             SetCheck(btnTBChartType, mCTStackedLine3D);
                             break;
                         }
@@ -481,7 +481,7 @@ public partial class PivotChartNet : EmbeddableUserControl, IPivotChartNet, IPro
                     case "stackedsplinearea3d":
                         {
                             chartControl1.SeriesTemplate.View = new StackedSplineArea3DSeriesView();
-                            IsRotatable = false;
+                            isRotatable = false;
                             SetCheck(btnTBChartType, mCTStackedSplineArea3D);
                             break;
                         }
@@ -496,7 +496,7 @@ public partial class PivotChartNet : EmbeddableUserControl, IPivotChartNet, IPro
                     case "steparea3d":
                         {
                             chartControl1.SeriesTemplate.View = new StepArea3DSeriesView();
-                            IsRotatable = false;
+                            isRotatable = false;
                             SetCheck(btnTBChartType, mCTStepArea3D);
                             break;
                         }
@@ -511,7 +511,7 @@ public partial class PivotChartNet : EmbeddableUserControl, IPivotChartNet, IPro
                     case "stepline3d":
                         {
                             chartControl1.SeriesTemplate.View = new StepLine3DSeriesView();
-                            IsRotatable = false;
+                            isRotatable = false;
                             SetCheck(btnTBChartType, mCTStepLine3D);
                             break;
                         }
@@ -546,12 +546,12 @@ public partial class PivotChartNet : EmbeddableUserControl, IPivotChartNet, IPro
                     chartControl1.Scale(new SizeF(1.0f, 1.0f));
                 }
 
-                IsRotatable = true;
-                btnTBShowLabels.ToolTipText = IsRotatable ? "Hide Series Labels" : "Show Series Labels";
+                isRotatable = true;
+                btnTBShowLabels.ToolTipText = isRotatable ? "Hide Series Labels" : "Show Series Labels";
                 btnTBShowLabels.Visible = false;
                 btnTBShowLabels.Visible = true;
                 for (int j = 0, loopTo = chartControl1.Series.Count - 1; j <= loopTo; j++)
-                    chartControl1.Series[j].LabelsVisibility = pivotChartLayout.IsShowLabels & IsRotatable ? DefaultBoolean.True : DefaultBoolean.False;
+                    chartControl1.Series[j].LabelsVisibility = pivotChartLayout.IsShowLabels & isRotatable ? DefaultBoolean.True : DefaultBoolean.False;
                 // Passing the stored flags back through their setters applies them to the series
                 // built from the new template view and updates the toolbar tooltips.
                 IsShowLabels = pivotChartLayout.IsShowLabels;
@@ -561,18 +561,18 @@ public partial class PivotChartNet : EmbeddableUserControl, IPivotChartNet, IPro
             }
             catch (OutOfMemoryException ex)
             {
-                string MSG = "Not enough Windows memory to produce this chart!" + "\n\nYou may try to start APL with a smaller workspace size " + "to leave more memory for Windows!" + "\n\nYou may need to restart this procedure if you see red lines in the chart area";
+                string message = "Not enough Windows memory to produce this chart!" + "\n\nYou may try to start APL with a smaller workspace size " + "to leave more memory for Windows!" + "\n\nYou may need to restart this procedure if you see red lines in the chart area";
                 string M = ex.Message;
-                MessageBox.Show(MSG);
+                MessageBox.Show(message);
             }
-            catch (ArgumentException exx)
+            catch (ArgumentException ex)
             {
                 // ArgumentException is caught without showing any message.
-                string X = exx.Message;
+                string X = ex.Message;
             }
-            catch (Exception exx)
+            catch (Exception ex)
             {
-                MessageBox.Show(exx.MessageEx());
+                MessageBox.Show(ex.MessageEx());
             }
             finally
             {

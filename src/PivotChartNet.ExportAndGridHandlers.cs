@@ -535,11 +535,11 @@ namespace WELROFEN.PivotChartNet
             // The drill-down source holds the source rows behind this one cell, so the list gets
             // one value per row.
             PivotDrillDownDataSource ds = e.CreateDrillDownDataSource();
-            List<double> as_Values = new List<double>();
+            List<double> values = new List<double>();
             for (int rowIndex = 0; rowIndex < ds.RowCount; rowIndex++)
             {
                 double dX = Convert.ToDouble(ds[rowIndex][customSummaryField.Field]);
-                as_Values.Add(dX);
+                values.Add(dX);
             }
 
 
@@ -548,8 +548,8 @@ namespace WELROFEN.PivotChartNet
             // cell.
             if (ds.RowCount > 0)
             {
-                e.CustomValue = CustomSummary( customSummaryField.APLFunction, customSummaryField.APLFunctionArgument, as_Values.ToArray());
-                Changed("CustomSummary", customSummaryField.APLFunction, customSummaryField.APLFunctionArgument, as_Values.ToArray());
+                e.CustomValue = CustomSummary( customSummaryField.APLFunction, customSummaryField.APLFunctionArgument, values.ToArray());
+                Changed("CustomSummary", customSummaryField.APLFunction, customSummaryField.APLFunctionArgument, values.ToArray());
             }
         }
 

@@ -150,10 +150,10 @@ namespace WELROFEN.PivotChartNet {
 			// Other areas show just the field name.
 			if (pivotField.Field.Area == PivotArea.DataArea) {
 				var decimalsstring = pivotField.Decimals.ToString();
-				var summaryTypestring = pivotField.Field.SummaryType.ConvertSummaryTypeToFullString();
+				var summaryTypeString = pivotField.Field.SummaryType.ConvertSummaryTypeToFullString();
 				var summaryDisplayTypeString = pivotField.Field.SummaryDisplayType.ConvertSummaryDisplayTypeToFullString();
 				pivotField.Field.ToolTips.HeaderText = string.Format("{0}:\n{1}\n{2}\n{3} decimals",
-					pivotField.Field.FieldName, summaryTypestring, summaryDisplayTypeString, pivotField.Decimals);
+					pivotField.Field.FieldName, summaryTypeString, summaryDisplayTypeString, pivotField.Decimals);
 			}
 			else
 				pivotField.Field.ToolTips.HeaderText = pivotField.Field.FieldName;

@@ -255,25 +255,25 @@ namespace WELROFEN.PivotChartNet
                 switch (value.Trim().ToLower())
                 {
                     case "none":
-                        rom = (int)ResolveOverlappingMode.None;
+                        resolveOverlappingMode = (int)ResolveOverlappingMode.None;
                         break;
 
                     case "hideoverlapped":
-                        rom = (int)ResolveOverlappingMode.HideOverlapped;
+                        resolveOverlappingMode = (int)ResolveOverlappingMode.HideOverlapped;
                         break;
 
                     case "justifyallaroundpoint":
-                        rom = (int)ResolveOverlappingMode.JustifyAllAroundPoint;
+                        resolveOverlappingMode = (int)ResolveOverlappingMode.JustifyAllAroundPoint;
                         break;
 
                     case "justifyaroundpoint":
-                        rom = (int)ResolveOverlappingMode.JustifyAroundPoint;
+                        resolveOverlappingMode = (int)ResolveOverlappingMode.JustifyAroundPoint;
                         break;
 
                     // Any unmatched text, including "default", maps to
                     // ResolveOverlappingMode.Default.
                     default:
-                        rom = (int)ResolveOverlappingMode.Default;
+                        resolveOverlappingMode = (int)ResolveOverlappingMode.Default;
                         break;
                 }
                 chartControl1.Refresh();
@@ -309,133 +309,133 @@ namespace WELROFEN.PivotChartNet
                 // tooltip. If nothing sets it again, the tooltip keeps its previous text.
                 selectedItem = null;
 
-                string colorName;
+                string skinName;
                 switch (pivotChartLayout.Skin)
                 {
                     case "default":
-                        colorName = "DevExpress Style";
+                        skinName = "DevExpress Style";
                         SetCheck(btnTBSkins, mSkinDefault);
                         break;
 
                     case "devxdark":
-                        colorName = "DevExpress Dark Style";
+                        skinName = "DevExpress Dark Style";
                         SetCheck(btnTBSkins, mSkinDevxDark);
                         break;
 
                     case "metropolis":
-                        colorName = "Metropolis";
+                        skinName = "Metropolis";
                         SetCheck(btnTBSkins, mSkinMetropolis);
                         break;
 
                     case "vs2010":
-                        colorName = "VS2010";
+                        skinName = "VS2010";
                         SetCheck(btnTBSkins, mSkinVS2010);
                         break;
 
                     case "vs2013blue":
-                        colorName = "Visual Studio 2013 Blue";
+                        skinName = "Visual Studio 2013 Blue";
                         SetCheck(btnTBSkins, mSkinVS2013Blue);
                         break;
 
                     case "vs2013light":
-                        colorName = "Visual Studio 2013 Light";
+                        skinName = "Visual Studio 2013 Light";
                         SetCheck(btnTBSkins, mSkinVS2013Light);
                         break;
 
                     case "office2010blue":
-                        colorName = "Office 2010 Blue";
+                        skinName = "Office 2010 Blue";
                         SetCheck(btnTBSkins, mSkinOffice2010Blue);
                         break;
 
                     case "office2010black":
-                        colorName = "Office 2010 Black";
+                        skinName = "Office 2010 Black";
                         SetCheck(btnTBSkins, mSkinOffice2010Black);
                         break;
 
                     case "office2013gray":
-                        colorName = "Office 2013 Dark Gray";
+                        skinName = "Office 2013 Dark Gray";
                         SetCheck(btnTBSkins, mSkinOffice2013Gray);
                         break;
 
                     case "caramel":
-                        colorName = "Caramel";
+                        skinName = "Caramel";
                         SetCheck(btnTBSkins, mSkinCaramel);
                         break;
 
                     case "moneytwins":
-                        colorName = "Money Twins";
+                        skinName = "Money Twins";
                         SetCheck(btnTBSkins, mSkinMoneyTwins);
                         break;
 
                     case "lilian":
-                        colorName = "Lilian";
+                        skinName = "Lilian";
                         SetCheck(btnTBSkins, mSkinLilian);
                         break;
 
                     case "imaginary":
-                        colorName = "iMaginary";
+                        skinName = "iMaginary";
                         SetCheck(btnTBSkins, mSkiniMaginary);
                         break;
 
                     case "black":
-                        colorName = "Black";
+                        skinName = "Black";
                         SetCheck(btnTBSkins, mSkinBlack);
                         break;
 
                     case "blue":
-                        colorName = "Blue";
+                        skinName = "Blue";
                         SetCheck(btnTBSkins, mSkinBlue);
                         break;
 
                     case "theasphaltworld":
-                        colorName = "The Asphalt World";
+                        skinName = "The Asphalt World";
                         SetCheck(btnTBSkins, mSkinTheAsphaltWorld);
                         break;
 
                     case "coffee":
-                        colorName = "Coffee";
+                        skinName = "Coffee";
                         SetCheck(btnTBSkins, mSkinCoffee);
                         break;
 
                     case "liquidsky":
-                        colorName = "Liquid Sky";
+                        skinName = "Liquid Sky";
                         SetCheck(btnTBSkins, mSkinLiquidSky);
                         break;
 
                     case "londonliquidsky":
-                        colorName = "London Liquid Sky";
+                        skinName = "London Liquid Sky";
                         SetCheck(btnTBSkins, mSkinLondonLiquidSky);
                         break;
 
                     case "glassoceans":
-                        colorName = "Glass Oceans";
+                        skinName = "Glass Oceans";
                         SetCheck(btnTBSkins, mSkinGlassOceans);
                         break;
 
                     case "stardust":
-                        colorName = "Stardust";
+                        skinName = "Stardust";
                         SetCheck(btnTBSkins, mSkinStardust);
                         break;
 
                     case "xmas2008blue":
-                        colorName = "Xmas 2008 Blue";
+                        skinName = "Xmas 2008 Blue";
                         SetCheck(btnTBSkins, mSkinXmas2008Blue);
                         break;
 
                     case "valentine":
-                        colorName = "Valentine";
+                        skinName = "Valentine";
                         SetCheck(btnTBSkins, mSkinValentine);
                         break;
 
                     case "mcskin":
-                        colorName = "McSkin";
+                        skinName = "McSkin";
                         SetCheck(btnTBSkins, mSkinMcSkin);
                         break;
 
                     // An unrecognised name falls back to the DevExpress Style look, but the
                     // unrecognised name stays stored and is returned by the getter.
                     default:
-                        colorName = "DevExpress Style";
+                        skinName = "DevExpress Style";
                         SetCheck(btnTBSkins, mSkinDefault);
                         break;
                 }
@@ -446,17 +446,17 @@ namespace WELROFEN.PivotChartNet
                 pivotGridControl1.LookAndFeel.UseDefaultLookAndFeel = false;
                 pivotGridControl1.LookAndFeel.UseWindowsXPTheme = false;
                 pivotGridControl1.LookAndFeel.Style = LookAndFeelStyle.Skin;
-                pivotGridControl1.LookAndFeel.SkinName = colorName;
+                pivotGridControl1.LookAndFeel.SkinName = skinName;
 
                 chartControl1.LookAndFeel.UseDefaultLookAndFeel = false;
                 chartControl1.LookAndFeel.UseWindowsXPTheme = false;
                 chartControl1.LookAndFeel.Style = LookAndFeelStyle.Skin;
-                chartControl1.LookAndFeel.SkinName = colorName;
+                chartControl1.LookAndFeel.SkinName = skinName;
 
                 splitContainerControl1.LookAndFeel.UseDefaultLookAndFeel = false;
                 splitContainerControl1.LookAndFeel.UseWindowsXPTheme = false;
                 splitContainerControl1.LookAndFeel.Style = LookAndFeelStyle.Skin;
-                splitContainerControl1.LookAndFeel.SkinName = colorName;
+                splitContainerControl1.LookAndFeel.SkinName = skinName;
             }
         }
 
@@ -700,24 +700,24 @@ namespace WELROFEN.PivotChartNet
         {
             LicenseGuard.Ensure();
             CompositeLink composite = new CompositeLink(new DevExpress.XtraPrinting.PrintingSystem());
-            PrintableComponentLinkBase linkB = new PrintableComponentLinkBase();
-            PrintableComponentLinkBase linkC = new PrintableComponentLinkBase();
-            linkB.Component = chartControl1;
-            linkC.Component = pivotGridControl1;
+            PrintableComponentLinkBase chartLink = new PrintableComponentLinkBase();
+            PrintableComponentLinkBase pivotLink = new PrintableComponentLinkBase();
+            chartLink.Component = chartControl1;
+            pivotLink.Component = pivotGridControl1;
             // A null what throws at Trim. An unrecognised value returns before any file is
             // written. "both" puts the grid ahead of the chart.
             switch (what.Trim().ToLower())
             {
                 case "grid":
-                    composite.Links.AddRange(new object[] { linkC });
+                    composite.Links.AddRange(new object[] { pivotLink });
                     break;
 
                 case "chart":
-                    composite.Links.AddRange(new object[] { linkB });
+                    composite.Links.AddRange(new object[] { chartLink });
                     break;
 
                 case "both":
-                    composite.Links.AddRange(new object[] { linkC, linkB });
+                    composite.Links.AddRange(new object[] { pivotLink, chartLink });
                     break;
 
                 default:
@@ -731,24 +731,24 @@ namespace WELROFEN.PivotChartNet
         {
             LicenseGuard.Ensure();
             CompositeLink composite = new CompositeLink(new DevExpress.XtraPrinting.PrintingSystem());
-            PrintableComponentLinkBase linkB = new PrintableComponentLinkBase();
-            PrintableComponentLinkBase linkC = new PrintableComponentLinkBase();
-            linkB.Component = chartControl1;
-            linkC.Component = pivotGridControl1;
+            PrintableComponentLinkBase chartLink = new PrintableComponentLinkBase();
+            PrintableComponentLinkBase pivotLink = new PrintableComponentLinkBase();
+            chartLink.Component = chartControl1;
+            pivotLink.Component = pivotGridControl1;
             // Same rules as ExportToXLS: null throws, unknown values write nothing, and "both"
             // places the grid first.
             switch (what.Trim().ToLower())
             {
                 case "grid":
-                    composite.Links.AddRange(new object[] { linkC });
+                    composite.Links.AddRange(new object[] { pivotLink });
                     break;
 
                 case "chart":
-                    composite.Links.AddRange(new object[] { linkB });
+                    composite.Links.AddRange(new object[] { chartLink });
                     break;
 
                 case "both":
-                    composite.Links.AddRange(new object[] { linkC, linkB });
+                    composite.Links.AddRange(new object[] { pivotLink, chartLink });
                     break;
 
                 default:

@@ -24,7 +24,7 @@ public partial class PivotChartNet : EmbeddableUserControl, IPivotChartNet, IPro
     {
         // Only Shift on its own counts. Shift held together with Ctrl or Alt makes ModifierKeys
         // differ from Keys.Shift, so the legend moves the forward way.
-        bool flag = Control.ModifierKeys == Keys.Shift;
+        bool backwards = Control.ModifierKeys == Keys.Shift;
         LegendAlignmentHorizontal alignmentHorizontal = chartControl1.Legend.AlignmentHorizontal;
         LegendAlignmentVertical alignmentVertical = chartControl1.Legend.AlignmentVertical;
         string text = alignmentHorizontal.ToString().ToLower();
@@ -35,7 +35,7 @@ public partial class PivotChartNet : EmbeddableUserControl, IPivotChartNet, IPro
         // legend turns a corner.
         if (alignmentHorizontal == LegendAlignmentHorizontal.RightOutside)
         {
-            if (flag)
+            if (backwards)
             {
                 switch (alignmentVertical)
                 {
@@ -92,7 +92,7 @@ public partial class PivotChartNet : EmbeddableUserControl, IPivotChartNet, IPro
         }
         else if (alignmentVertical == LegendAlignmentVertical.BottomOutside)
         {
-            if (flag)
+            if (backwards)
             {
                 switch (alignmentHorizontal)
                 {
@@ -139,7 +139,7 @@ public partial class PivotChartNet : EmbeddableUserControl, IPivotChartNet, IPro
         }
         else if (alignmentHorizontal == LegendAlignmentHorizontal.LeftOutside)
         {
-            if (flag)
+            if (backwards)
             {
                 switch (alignmentVertical)
                 {
@@ -186,7 +186,7 @@ public partial class PivotChartNet : EmbeddableUserControl, IPivotChartNet, IPro
         }
         else if (alignmentVertical == LegendAlignmentVertical.TopOutside)
         {
-            if (flag)
+            if (backwards)
             {
                 switch (alignmentHorizontal)
                 {
@@ -225,7 +225,7 @@ public partial class PivotChartNet : EmbeddableUserControl, IPivotChartNet, IPro
         }
         else if (alignmentHorizontal == LegendAlignmentHorizontal.Right)
         {
-            if (flag)
+            if (backwards)
             {
                 switch (alignmentVertical)
                 {
@@ -266,7 +266,7 @@ public partial class PivotChartNet : EmbeddableUserControl, IPivotChartNet, IPro
         }
         else if (alignmentVertical == LegendAlignmentVertical.Bottom)
         {
-            if (flag)
+            if (backwards)
             {
                 switch (alignmentHorizontal)
                 {
@@ -300,7 +300,7 @@ public partial class PivotChartNet : EmbeddableUserControl, IPivotChartNet, IPro
         }
         else if (alignmentHorizontal == LegendAlignmentHorizontal.Left)
         {
-            if (flag)
+            if (backwards)
             {
                 switch (alignmentVertical)
                 {
@@ -334,7 +334,7 @@ public partial class PivotChartNet : EmbeddableUserControl, IPivotChartNet, IPro
         }
         else if (alignmentVertical == LegendAlignmentVertical.Top)
         {
-            if (flag)
+            if (backwards)
             {
                 if (alignmentHorizontal != LegendAlignmentHorizontal.Left)
                 {
@@ -423,15 +423,15 @@ public partial class PivotChartNet : EmbeddableUserControl, IPivotChartNet, IPro
         // The export always goes to one fixed file under the user's local application data folder.
         // Any earlier copy is deleted first so each run exports afresh. File.Delete throws if that
         // copy is still held open by another process.
-        string text = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData), "pivotChart.xlsx");
-        Directory.CreateDirectory(Path.GetDirectoryName(text));
-        if (File.Exists(text))
+        string fileName = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData), "pivotChart.xlsx");
+        Directory.CreateDirectory(Path.GetDirectoryName(fileName));
+        if (File.Exists(fileName))
         {
-            File.Delete(text);
+            File.Delete(fileName);
         }
-        pivotGridControl1.ExportToXlsx(text);
+        pivotGridControl1.ExportToXlsx(fileName);
         TExcel tExcel = new TExcel();
-        tExcel.Open(text, readOnly: false);
+        tExcel.Open(fileName, readOnly: false);
         tExcel.AutoFit();
         tExcel.Visible = true;
         TInfo.Hide();
@@ -446,25 +446,25 @@ public partial class PivotChartNet : EmbeddableUserControl, IPivotChartNet, IPro
         // This toolbar path and mSummaryDisplayType_Click both end in SetSummaryDisplayType but
         // derive the value from differently formed item names. The same display type needs the
         // same remaining text under both naming schemes.
-        string st = toolStripMenuItem.Name.Replace("ToolStripMenuItem", "").Trim().ToLower();
+        string summaryDisplayType = toolStripMenuItem.Name.Replace("ToolStripMenuItem", "").Trim().ToLower();
         PivotGridField selectedField = GetSelectedField();
         if (selectedField == null)
         {
             return;
         }
-        SetSummaryDisplayType(selectedField.FieldName, st);
+        SetSummaryDisplayType(selectedField.FieldName, summaryDisplayType);
     }
 
     private void btnTBSummaryType_ButtonClick(object sender, EventArgs e)
     {
         ToolStripMenuItem toolStripMenuItem = sender as ToolStripMenuItem;
-        string st = toolStripMenuItem.Name.Replace("ToolStripMenuItem", "").Trim().ToLower();
+        string summaryType = toolStripMenuItem.Name.Replace("ToolStripMenuItem", "").Trim().ToLower();
         PivotGridField selectedField = GetSelectedField();
         if (selectedField == null)
         {
             return;
         }
-        SetSummaryType(selectedField.FieldName, st);
+        SetSummaryType(selectedField.FieldName, summaryType);
     }
 
     private void btnTBSummaryType_DropDownOpening(object sender, EventArgs e)
@@ -481,17 +481,17 @@ public partial class PivotChartNet : EmbeddableUserControl, IPivotChartNet, IPro
     private void chartControl1_CustomDrawSeries(object sender, CustomDrawSeriesEventArgs e)
     {
         List<PivotGridField> fieldsByArea = pivotGridControl1.GetFieldsByArea(PivotArea.DataArea);
-        string[] array = fieldsByArea.Select((PivotGridField f) => f.FieldName).ToArray();
+        string[] fieldNames = fieldsByArea.Select((PivotGridField f) => f.FieldName).ToArray();
         // With no data fields in the data area, the series keeps its current label settings.
         if (fieldsByArea.Count > 1)
         {
-            for (int i = 0; i < array.Length; i++)
+            for (int i = 0; i < fieldNames.Length; i++)
             {
                 // A series is matched to a data field when its name contains the field name. If
                 // one field name lies inside another, such as "Qty" and "QtyNet", a QtyNet series
                 // matches both. It ends with the format of whichever of the two comes later in the
                 // data area.
-                if (e.Series.Name.Contains(array[i]))
+                if (e.Series.Name.Contains(fieldNames[i]))
                 {
                     // A FormatString of "n2" gives the label pattern "{V:n2}".
                     e.Series.Label.TextPattern = "{V:" + fieldsByArea[i].CellFormat.FormatString + "}";
@@ -513,13 +513,13 @@ public partial class PivotChartNet : EmbeddableUserControl, IPivotChartNet, IPro
         ToolStripMenuItem toolStripMenuItem = sender as ToolStripMenuItem;
         // The display type is the item name without "mSDT", lowercased, so an item named mSDTAbc
         // gives "abc".
-        string st = toolStripMenuItem.Name.Replace("mSDT", "").Trim().ToLower();
+        string summaryDisplayType = toolStripMenuItem.Name.Replace("mSDT", "").Trim().ToLower();
         PivotGridField selectedField = GetSelectedField();
         if (selectedField == null)
         {
             return;
         }
-        SetSummaryDisplayType(selectedField.FieldName, st);
+        SetSummaryDisplayType(selectedField.FieldName, summaryDisplayType);
     }
 
     private void mTBChartType_Click(object sender, EventArgs e)
@@ -535,9 +535,9 @@ public partial class PivotChartNet : EmbeddableUserControl, IPivotChartNet, IPro
     {
         // An item named mTBDecimals3 yields "decimals3" and so 3 decimals. Only decimals0 to
         // decimals6 are recognised; any other name falls through to 16.
-        string text = (sender as ToolStripMenuItem).Name.Replace("mTB", "").Trim().ToLower();
+        string itemName = (sender as ToolStripMenuItem).Name.Replace("mTB", "").Trim().ToLower();
         int decimals;
-        switch (text)
+        switch (itemName)
         {
             case "decimals0":
                 decimals = 0;
@@ -581,11 +581,11 @@ public partial class PivotChartNet : EmbeddableUserControl, IPivotChartNet, IPro
 
     private void mSummaryType_Click(object sender, EventArgs e)
     {
-        string[] array = new string[9] { "average", "count", "max", "min", "stddev", "stddevp", "sum", "var", "varp" };
+        string[] reservedSummaryTypes = new string[9] { "average", "count", "max", "min", "stddev", "stddevp", "sum", "var", "varp" };
         ToolStripMenuItem toolStripMenuItem = sender as ToolStripMenuItem;
         // The summary name is the item name without "mSummaryType", lowercased. An item named
         // mSummaryTypeSum yields "sum" and takes the built-in path.
-        string st = toolStripMenuItem.Name.Replace("mSummaryType", "").Trim().ToLower();
+        string summaryType = toolStripMenuItem.Name.Replace("mSummaryType", "").Trim().ToLower();
         PivotGridField selectedField = GetSelectedField();
         if (selectedField == null)
         {
@@ -602,7 +602,7 @@ public partial class PivotChartNet : EmbeddableUserControl, IPivotChartNet, IPro
         // The nine built-in summary names take no arguments. Any other name is a custom function
         // whose arguments are edited in FnArgument, starting from those parsed out of the menu
         // text.
-        if (!array.Contains(st))
+        if (!reservedSummaryTypes.Contains(summaryType))
         {
             fnArgument = new FnArgument();
             fnArgument.StartPosition = FormStartPosition.CenterParent;
@@ -624,19 +624,19 @@ public partial class PivotChartNet : EmbeddableUserControl, IPivotChartNet, IPro
         // The flag is true only while SetSummaryType runs from this menu and is cleared straight
         // after.
         ismSummaryType_Click = true;
-        SetSummaryType(selectedField.FieldName, st);
+        SetSummaryType(selectedField.FieldName, summaryType);
         ismSummaryType_Click = false;
         // Built-in summaries, and custom ones left with no arguments, report an empty string.
         // Otherwise the argument array goes to both SummaryTypeChanged and the host.
         if (fnArgument == null || (fnArgument != null && fnArgument.FunctionArguments.Length == 0))
         {
-            SummaryTypeChanged(selectedField.FieldName, st, "");
-            Changed.Invoke("SummaryType", selectedField.FieldName, st);
+            SummaryTypeChanged(selectedField.FieldName, summaryType, "");
+            Changed.Invoke("SummaryType", selectedField.FieldName, summaryType);
         }
         else
         {
-            SummaryTypeChanged(selectedField.FieldName, st, fnArgument.FunctionArguments);
-            Changed.Invoke("SummaryType", selectedField.FieldName, st, fnArgument.FunctionArguments);
+            SummaryTypeChanged(selectedField.FieldName, summaryType, fnArgument.FunctionArguments);
+            Changed.Invoke("SummaryType", selectedField.FieldName, summaryType, fnArgument.FunctionArguments);
         }
     }
 

@@ -268,9 +268,9 @@ namespace WELROFEN.PivotChartNet
         {
             try
             {
-                // rom holds the numeric value of a ResolveOverlappingMode. It is applied each time
+                // resolveOverlappingMode holds the numeric value of a ResolveOverlappingMode. It is applied each time
                 // pivot charting asks for the label overlap mode.
-                e.ResolveOverlappingMode = (ResolveOverlappingMode)this.rom;
+                e.ResolveOverlappingMode = (ResolveOverlappingMode)this.resolveOverlappingMode;
             }
             catch
             {
@@ -422,7 +422,7 @@ namespace WELROFEN.PivotChartNet
         /// This value is read by the overlap mode handler. Its default of 0 is cast to
         /// ResolveOverlappingMode as is.
         /// </summary>
-        private int rom;
+        private int resolveOverlappingMode;
 
         private string markerType;
         

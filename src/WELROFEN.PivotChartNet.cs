@@ -92,17 +92,17 @@ namespace WELROFEN.PivotChartNet
 		{
 			LicenseGuard.Ensure();
 
-			ToolStripMenuItem mu = new ToolStripMenuItem();
+			ToolStripMenuItem menuItem = new ToolStripMenuItem();
 			bool found = false;
 
 			foreach (var item in btnTBSummaryType.DropDownItems)
 			{
 				if (item is ToolStripMenuItem)
 				{
-					mu = (ToolStripMenuItem)item;
+					menuItem = (ToolStripMenuItem)item;
 					// The match uses the function name of the item text, trimmed and
 					// case-insensitive. When no item matches, nothing changes.
-					if (mu.Text.GetFunctionName().Trim().ToLower() == aplFunction.Trim().ToLower())
+					if (menuItem.Text.GetFunctionName().Trim().ToLower() == aplFunction.Trim().ToLower())
 					{
 						found = true;
 						break;
@@ -110,14 +110,14 @@ namespace WELROFEN.PivotChartNet
 				}
 			}
 
-			if (found && mu.Checked)
+			if (found && menuItem.Checked)
 			{
 				btnTBSummaryType.DropDownItems[0].PerformClick();
 			}
 
 			if (found)
 			{
-				btnTBSummaryType.DropDownItems.Remove(mu);
+				btnTBSummaryType.DropDownItems.Remove(menuItem);
 			}
 		}
 
@@ -1042,11 +1042,11 @@ namespace WELROFEN.PivotChartNet
 		/// </summary>
 		/// <param name="menuItem"></param>
 		/// <remarks>Only one check mark can be active.</remarks>
-		private void SetCheck(ToolStripDropDownButton splitButton, ToolStripMenuItem menuItem)
+		private void SetCheck(ToolStripDropDownButton dropDownButton, ToolStripMenuItem menuItem)
 		{
 			selectedItem = menuItem; // used for tooltip
 
-			foreach (var item in splitButton.DropDown.Items)
+			foreach (var item in dropDownButton.DropDown.Items)
 			{
 				if (item is ToolStripMenuItem)
 				{
@@ -1060,9 +1060,9 @@ namespace WELROFEN.PivotChartNet
 		/// </summary>
 		/// <param name="menuOption"></param>
 		/// <remarks>Only one check mark can be active.</remarks>
-		private void SetCheck(ToolStripDropDownButton splitButton, object menuOption)
+		private void SetCheck(ToolStripDropDownButton dropDownButton, object menuOption)
 		{
-			switch (splitButton.Name)
+			switch (dropDownButton.Name)
 			{
 				case "btnTBSummaryType":
 					foreach (var item in btnTBSummaryType.DropDownItems)
@@ -1074,36 +1074,36 @@ namespace WELROFEN.PivotChartNet
 							// other texts are lowercased. The GetFunctionName comparison lets
 							// custom items match by function name. Each match unchecks the rest,
 							// so the last matching item stays checked.
-							string dim = mi.Text.Trim();
+							string itemSummaryType = mi.Text.Trim();
 
-							switch (dim)
+							switch (itemSummaryType)
 							{
 								case "Standard Deviation (n-1)":
-									dim = "stddev";
+									itemSummaryType = "stddev";
 									break;
 								case "Standard Deviation (n)":
-									dim = "stddevp";
+									itemSummaryType = "stddevp";
 									break;
 								case "Variance (n-1)":
-									dim = "var";
+									itemSummaryType = "var";
 									break;
 								case "Variance (n)":
-									dim = "varp";
+									itemSummaryType = "varp";
 									break;
 								default:
 									break;
 							}
 
-							dim = dim.ToLower();
+							itemSummaryType = itemSummaryType.ToLower();
 
-							if (dim == (string)menuOption)
+							if (itemSummaryType == (string)menuOption)
 							{
-								SetCheck(splitButton, mi);
+								SetCheck(dropDownButton, mi);
 							}
 
-							if (dim.GetFunctionName() == (string)menuOption)
+							if (itemSummaryType.GetFunctionName() == (string)menuOption)
 							{
-								SetCheck(splitButton, mi);
+								SetCheck(dropDownButton, mi);
 							}
 						}
 					}
@@ -1115,84 +1115,84 @@ namespace WELROFEN.PivotChartNet
 					switch ((string)menuOption)
 					{
 						case "absvar":
-							SetCheck(splitButton, mSDTAbsoluteVariation);
+							SetCheck(dropDownButton, mSDTAbsoluteVariation);
 							break;
 						case "default":
 						case "":
-							SetCheck(splitButton, mSDTValues);
+							SetCheck(dropDownButton, mSDTValues);
 							break;
 						case "index":
-							SetCheck(splitButton, mSDTIndex);
+							SetCheck(dropDownButton, mSDTIndex);
 							break;
 						case "%col":
-							SetCheck(splitButton, mSDTPercentOfColumn);
+							SetCheck(dropDownButton, mSDTPercentOfColumn);
 							break;
 						case "%colgt":
-							SetCheck(splitButton, mSDTPercentOfColumnGrandTotal);
+							SetCheck(dropDownButton, mSDTPercentOfColumnGrandTotal);
 							break;
 						case "%gt":
-							SetCheck(splitButton, mSDTPercentOfGrandTotal);
+							SetCheck(dropDownButton, mSDTPercentOfGrandTotal);
 							break;
 						case "%row":
-							SetCheck(splitButton, mSDTPercentOfRow);
+							SetCheck(dropDownButton, mSDTPercentOfRow);
 							break;
 						case "%rowgt":
-							SetCheck(splitButton, mSDTPercentOfRowGrandTotal);
+							SetCheck(dropDownButton, mSDTPercentOfRowGrandTotal);
 							break;
 						case "%var":
-							SetCheck(splitButton, mSDTPercentVariation);
+							SetCheck(dropDownButton, mSDTPercentVariation);
 							break;
 						case "rankcoll2s":
-							SetCheck(splitButton, mSDTRankInColumnLargestToSmallest);
+							SetCheck(dropDownButton, mSDTRankInColumnLargestToSmallest);
 							break;
 						case "rankcols2l":
-							SetCheck(splitButton, mSDTRankInColumnSmallestToLargest);
+							SetCheck(dropDownButton, mSDTRankInColumnSmallestToLargest);
 							break;
 						case "rankrowl2s":
-							SetCheck(splitButton, mSDTRankInRowLargestToSmallest);
+							SetCheck(dropDownButton, mSDTRankInRowLargestToSmallest);
 							break;
 						case "rankrows2l":
-							SetCheck(splitButton, mSDTRankInRowSmallestToLargest);
+							SetCheck(dropDownButton, mSDTRankInRowSmallestToLargest);
 							break;
 						case "absolutevariation":
-							SetCheck(splitButton, mSDTAbsoluteVariation);
+							SetCheck(dropDownButton, mSDTAbsoluteVariation);
 							break;
 						case "values":
-							SetCheck(splitButton, mSDTValues);
+							SetCheck(dropDownButton, mSDTValues);
 							break;
 						case "percentofcolumn":
-							SetCheck(splitButton, mSDTPercentOfColumn);
+							SetCheck(dropDownButton, mSDTPercentOfColumn);
 							break;
 						case "percentofcolumngrandtotal":
-							SetCheck(splitButton, mSDTPercentOfColumnGrandTotal);
+							SetCheck(dropDownButton, mSDTPercentOfColumnGrandTotal);
 							break;
 						case "percentofgrandtotal":
-							SetCheck(splitButton, mSDTPercentOfGrandTotal);
+							SetCheck(dropDownButton, mSDTPercentOfGrandTotal);
 							break;
 						case "percentofrow":
-							SetCheck(splitButton, mSDTPercentOfRow);
+							SetCheck(dropDownButton, mSDTPercentOfRow);
 							break;
 						case "percentofrowgrandtotal":
-							SetCheck(splitButton, mSDTPercentOfRowGrandTotal);
+							SetCheck(dropDownButton, mSDTPercentOfRowGrandTotal);
 							break;
 						case "percentvariation":
-							SetCheck(splitButton, mSDTPercentVariation);
+							SetCheck(dropDownButton, mSDTPercentVariation);
 							break;
 						case "rankincolumnlargesttosmallest":
-							SetCheck(splitButton, mSDTRankInColumnLargestToSmallest);
+							SetCheck(dropDownButton, mSDTRankInColumnLargestToSmallest);
 							break;
 						case "rankincolumnsmallesttolargest":
-							SetCheck(splitButton, mSDTRankInColumnSmallestToLargest);
+							SetCheck(dropDownButton, mSDTRankInColumnSmallestToLargest);
 							break;
 						case "rankinrowlargesttosmallest":
-							SetCheck(splitButton, mSDTRankInRowLargestToSmallest);
+							SetCheck(dropDownButton, mSDTRankInRowLargestToSmallest);
 							break;
 						case "rankinrowsmallesttolargest":
-							SetCheck(splitButton, mSDTRankInRowSmallestToLargest);
+							SetCheck(dropDownButton, mSDTRankInRowSmallestToLargest);
 							break;
 						// Any unrecognised display type checks absolute variation, not values.
 						default:
-							SetCheck(splitButton, mSDTAbsoluteVariation);
+							SetCheck(dropDownButton, mSDTAbsoluteVariation);
 							break;
 					}
 					break;
@@ -1203,28 +1203,28 @@ namespace WELROFEN.PivotChartNet
 					switch ((int)menuOption)
 					{
 						case 0:
-							SetCheck(splitButton, mTBdecimals0);
+							SetCheck(dropDownButton, mTBdecimals0);
 							break;
 						case 1:
-							SetCheck(splitButton, mTBdecimals1);
+							SetCheck(dropDownButton, mTBdecimals1);
 							break;
 						case 2:
-							SetCheck(splitButton, mTBdecimals2);
+							SetCheck(dropDownButton, mTBdecimals2);
 							break;
 						case 3:
-							SetCheck(splitButton, mTBdecimals3);
+							SetCheck(dropDownButton, mTBdecimals3);
 							break;
 						case 4:
-							SetCheck(splitButton, mTBdecimals4);
+							SetCheck(dropDownButton, mTBdecimals4);
 							break;
 						case 5:
-							SetCheck(splitButton, mTBdecimals5);
+							SetCheck(dropDownButton, mTBdecimals5);
 							break;
 						case 6:
-							SetCheck(splitButton, mTBdecimals6);
+							SetCheck(dropDownButton, mTBdecimals6);
 							break;
 						default:
-							SetCheck(splitButton, mTBfullDecimals);
+							SetCheck(dropDownButton, mTBfullDecimals);
 							break;
 					}
 					break;
