@@ -114,14 +114,11 @@ namespace WELROFEN.PivotChartNet {
         /// </summary>
         public static string ConvertAV2UC(this string str)
         {
-            var enc = ansiEncoding;
             var newString = new List<char>();
             char ch;
-            var cTxt = "";
             for (int i = 0; i < str.Length; i++) {
                 ch = str[i];
                 int iCode = ch;
-                cTxt = cTxt + iCode + " ";
                 // The switch works on the UTF-16 code number of each char, not on encoded bytes.
                 // Any code not listed, including everything above 255, is copied unchanged.
                 switch (iCode) {
@@ -328,11 +325,9 @@ namespace WELROFEN.PivotChartNet {
             var enc = ansiEncoding;
             var newString = new List<char>();
             char ch;
-            var cTxt = "";
             for (int i = 0; i < str.Length; i++) {
                 ch = str[i];
                 int iCode = ch;
-                cTxt = cTxt + iCode + " ";
                 // Chars not listed, including plain ASCII, are copied unchanged. The listed ones
                 // become whatever the ANSI encoding decodes the AV byte to, so the output depends
                 // on the machine's code page.

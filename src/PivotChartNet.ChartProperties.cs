@@ -102,40 +102,36 @@ public partial class PivotChartNet : EmbeddableUserControl, IPivotChartNet, IPro
 
             // Only series that already exist are changed, and only those with point, line, radar
             // area or radar line views. Series with other views keep their markers.
-            for (int w = 0, loopTo = chartControl1.Series.Count - 1; w <= loopTo; w++)
+            for (int w = 0; w < chartControl1.Series.Count; w++)
             {
                 var s = chartControl1.Series[w];
                 switch (s.View)
                 {
-                    case var @case when @case is PointSeriesView:
+                    case PointSeriesView v:
                         {
-                            var v = (PointSeriesView)s.View;
                             v.PointMarkerOptions.Kind = markerKind;
                             break;
                         }
 
-                    case var case1 when case1 is LineSeriesView:
+                    case LineSeriesView v:
                         {
                             // Choosing a marker for a line or radar view also turns IsShowMarkers
                             // on.
                             IsShowMarkers = true;
-                            var v = (LineSeriesView)s.View;
                             v.LineMarkerOptions.Kind = markerKind;
                             break;
                         }
 
-                    case var case2 when case2 is RadarAreaSeriesView:
+                    case RadarAreaSeriesView v:
                         {
                             IsShowMarkers = true;
-                            var v = (RadarAreaSeriesView)s.View;
                             v.MarkerOptions.Kind = markerKind;
                             break;
                         }
 
-                    case var case3 when case3 is RadarLineSeriesView:
+                    case RadarLineSeriesView v:
                         {
                             IsShowMarkers = true;
-                            var v = (RadarLineSeriesView)s.View;
                             v.LineMarkerOptions.Kind = markerKind;
                             break;
                         }
@@ -550,7 +546,7 @@ public partial class PivotChartNet : EmbeddableUserControl, IPivotChartNet, IPro
                 btnTBShowLabels.ToolTipText = isRotatable ? "Hide Series Labels" : "Show Series Labels";
                 btnTBShowLabels.Visible = false;
                 btnTBShowLabels.Visible = true;
-                for (int j = 0, loopTo = chartControl1.Series.Count - 1; j <= loopTo; j++)
+                for (int j = 0; j < chartControl1.Series.Count; j++)
                     chartControl1.Series[j].LabelsVisibility = pivotChartLayout.IsShowLabels & isRotatable ? DefaultBoolean.True : DefaultBoolean.False;
                 // Passing the stored flags back through their setters applies them to the series
                 // built from the new template view and updates the toolbar tooltips.
@@ -559,16 +555,14 @@ public partial class PivotChartNet : EmbeddableUserControl, IPivotChartNet, IPro
                 IsShowMarkers = pivotChartLayout.IsShowMarkers;
                 chartControl1.Visible = true;
             }
-            catch (OutOfMemoryException ex)
+            catch (OutOfMemoryException)
             {
                 string message = "Not enough Windows memory to produce this chart!" + "\n\nYou may try to start APL with a smaller workspace size " + "to leave more memory for Windows!" + "\n\nYou may need to restart this procedure if you see red lines in the chart area";
-                string M = ex.Message;
                 MessageBox.Show(message);
             }
-            catch (ArgumentException ex)
+            catch (ArgumentException)
             {
                 // ArgumentException is caught without showing any message.
-                string X = ex.Message;
             }
             catch (Exception ex)
             {
@@ -711,7 +705,7 @@ public partial class PivotChartNet : EmbeddableUserControl, IPivotChartNet, IPro
 
             // Applies only to the series present now. Unlike the ChartType setter, this loop does
             // not take rotation into account.
-            for (int j = 0, loopTo = chartControl1.Series.Count - 1; j <= loopTo; j++)
+            for (int j = 0; j < chartControl1.Series.Count; j++)
                 chartControl1.Series[j].LabelsVisibility = pivotChartLayout.IsShowLabels ? DefaultBoolean.True : DefaultBoolean.False;
             btnTBShowLabels.ToolTipText = pivotChartLayout.IsShowLabels ? "Hide Series Labels" : "Show Series Labels";
             btnTBShowLabels.Visible = false;
@@ -733,7 +727,7 @@ public partial class PivotChartNet : EmbeddableUserControl, IPivotChartNet, IPro
         {
             // The value is not stored anywhere, so with no series it is lost and series added
             // later don't inherit it.
-            for (int j = 0, loopTo = chartControl1.Series.Count - 1; j <= loopTo; j++)
+            for (int j = 0; j < chartControl1.Series.Count; j++)
                 chartControl1.Series[j].Label.LineVisibility = value ? DefaultBoolean.True : DefaultBoolean.False;
         }
     }
@@ -752,7 +746,7 @@ public partial class PivotChartNet : EmbeddableUserControl, IPivotChartNet, IPro
         {
             // The value is not stored anywhere, so with no series it is lost and series added
             // later keep their own orientation.
-            for (int j = 0, loopTo = chartControl1.Series.Count - 1; j <= loopTo; j++)
+            for (int j = 0; j < chartControl1.Series.Count; j++)
                 chartControl1.Series[j].Label.TextOrientation = value ? TextOrientation.BottomToTop : TextOrientation.Horizontal;
         }
     }

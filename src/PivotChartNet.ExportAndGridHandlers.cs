@@ -538,8 +538,7 @@ namespace WELROFEN.PivotChartNet
             List<double> values = new List<double>();
             for (int rowIndex = 0; rowIndex < ds.RowCount; rowIndex++)
             {
-                double dX = Convert.ToDouble(ds[rowIndex][customSummaryField.Field]);
-                values.Add(dX);
+                values.Add(Convert.ToDouble(ds[rowIndex][customSummaryField.Field]));
             }
 
 

@@ -102,7 +102,6 @@ namespace WELROFEN.PivotChartNet {
 		}
 
 		private void SetSortOrder(PivotField pivotField) {
-			var field = GetPivotGridField(pivotField.Name);
 			// Any other value leaves the grid's sort order unchanged.
 			switch (pivotField.SortOrder) {
 				case "ascending":
@@ -149,7 +148,6 @@ namespace WELROFEN.PivotChartNet {
 			// Only data-area headers show summary type, display type and decimals, one per line.
 			// Other areas show just the field name.
 			if (pivotField.Field.Area == PivotArea.DataArea) {
-				var decimalsstring = pivotField.Decimals.ToString();
 				var summaryTypeString = pivotField.Field.SummaryType.ConvertSummaryTypeToFullString();
 				var summaryDisplayTypeString = pivotField.Field.SummaryDisplayType.ConvertSummaryDisplayTypeToFullString();
 				pivotField.Field.ToolTips.HeaderText = string.Format("{0}:\n{1}\n{2}\n{3} decimals",

@@ -27,8 +27,6 @@ public partial class PivotChartNet : EmbeddableUserControl, IPivotChartNet, IPro
         bool backwards = Control.ModifierKeys == Keys.Shift;
         LegendAlignmentHorizontal alignmentHorizontal = chartControl1.Legend.AlignmentHorizontal;
         LegendAlignmentVertical alignmentVertical = chartControl1.Legend.AlignmentVertical;
-        string text = alignmentHorizontal.ToString().ToLower();
-        string text2 = alignmentVertical.ToString().ToLower();
         // The order of these tests matters. A corner such as RightOutside/BottomOutside,
         // LeftOutside/BottomOutside or Right/TopOutside satisfies two conditions, and only the
         // first that matches decides the next step. Reordering the branches changes where the
@@ -41,25 +39,19 @@ public partial class PivotChartNet : EmbeddableUserControl, IPivotChartNet, IPro
                 {
                     case LegendAlignmentVertical.TopOutside:
                         chartControl1.Legend.AlignmentHorizontal = LegendAlignmentHorizontal.Right;
-                        text = "right";
                         break;
                     case LegendAlignmentVertical.Top:
                         chartControl1.Legend.AlignmentVertical = LegendAlignmentVertical.Top;
-                        text2 = "top";
                         chartControl1.Legend.AlignmentHorizontal = LegendAlignmentHorizontal.Right;
-                        text = "right";
                         break;
                     case LegendAlignmentVertical.Center:
                         chartControl1.Legend.AlignmentVertical = LegendAlignmentVertical.Top;
-                        text2 = "top";
                         break;
                     case LegendAlignmentVertical.Bottom:
                         chartControl1.Legend.AlignmentVertical = LegendAlignmentVertical.Center;
-                        text2 = "center";
                         break;
                     case LegendAlignmentVertical.BottomOutside:
                         chartControl1.Legend.AlignmentVertical = LegendAlignmentVertical.Bottom;
-                        text2 = "bottom";
                         break;
                 }
             }
@@ -69,23 +61,18 @@ public partial class PivotChartNet : EmbeddableUserControl, IPivotChartNet, IPro
                 {
                     case LegendAlignmentVertical.TopOutside:
                         chartControl1.Legend.AlignmentVertical = LegendAlignmentVertical.Top;
-                        text2 = "top";
                         break;
                     case LegendAlignmentVertical.Top:
                         chartControl1.Legend.AlignmentVertical = LegendAlignmentVertical.Center;
-                        text2 = "center";
                         break;
                     case LegendAlignmentVertical.Center:
                         chartControl1.Legend.AlignmentVertical = LegendAlignmentVertical.Bottom;
-                        text2 = "bottom";
                         break;
                     case LegendAlignmentVertical.Bottom:
                         chartControl1.Legend.AlignmentVertical = LegendAlignmentVertical.BottomOutside;
-                        text2 = "bottomoutside";
                         break;
                     case LegendAlignmentVertical.BottomOutside:
                         chartControl1.Legend.AlignmentHorizontal = LegendAlignmentHorizontal.Right;
-                        text = "right";
                         break;
                 }
             }
@@ -98,19 +85,15 @@ public partial class PivotChartNet : EmbeddableUserControl, IPivotChartNet, IPro
                 {
                     case LegendAlignmentHorizontal.LeftOutside:
                         chartControl1.Legend.AlignmentHorizontal = LegendAlignmentHorizontal.Left;
-                        text = "left";
                         break;
                     case LegendAlignmentHorizontal.Left:
                         chartControl1.Legend.AlignmentHorizontal = LegendAlignmentHorizontal.Center;
-                        text = "center";
                         break;
                     case LegendAlignmentHorizontal.Center:
                         chartControl1.Legend.AlignmentHorizontal = LegendAlignmentHorizontal.Right;
-                        text = "right";
                         break;
                     case LegendAlignmentHorizontal.Right:
                         chartControl1.Legend.AlignmentHorizontal = LegendAlignmentHorizontal.RightOutside;
-                        text = "rightoutside";
                         break;
                 }
             }
@@ -120,19 +103,15 @@ public partial class PivotChartNet : EmbeddableUserControl, IPivotChartNet, IPro
                 {
                     case LegendAlignmentHorizontal.Right:
                         chartControl1.Legend.AlignmentHorizontal = LegendAlignmentHorizontal.Center;
-                        text = "center";
                         break;
                     case LegendAlignmentHorizontal.Center:
                         chartControl1.Legend.AlignmentHorizontal = LegendAlignmentHorizontal.Left;
-                        text = "left";
                         break;
                     case LegendAlignmentHorizontal.Left:
                         chartControl1.Legend.AlignmentHorizontal = LegendAlignmentHorizontal.LeftOutside;
-                        text = "leftoutside";
                         break;
                     case LegendAlignmentHorizontal.LeftOutside:
                         chartControl1.Legend.AlignmentVertical = LegendAlignmentVertical.Bottom;
-                        text2 = "bottom";
                         break;
                 }
             }
@@ -145,19 +124,15 @@ public partial class PivotChartNet : EmbeddableUserControl, IPivotChartNet, IPro
                 {
                     case LegendAlignmentVertical.TopOutside:
                         chartControl1.Legend.AlignmentVertical = LegendAlignmentVertical.Top;
-                        text2 = "top";
                         break;
                     case LegendAlignmentVertical.Top:
                         chartControl1.Legend.AlignmentVertical = LegendAlignmentVertical.Center;
-                        text2 = "center";
                         break;
                     case LegendAlignmentVertical.Center:
                         chartControl1.Legend.AlignmentVertical = LegendAlignmentVertical.Bottom;
-                        text2 = "bottom";
                         break;
                     case LegendAlignmentVertical.Bottom:
                         chartControl1.Legend.AlignmentVertical = LegendAlignmentVertical.BottomOutside;
-                        text2 = "bottomoutside";
                         break;
                 }
             }
@@ -167,19 +142,15 @@ public partial class PivotChartNet : EmbeddableUserControl, IPivotChartNet, IPro
                 {
                     case LegendAlignmentVertical.Bottom:
                         chartControl1.Legend.AlignmentVertical = LegendAlignmentVertical.Center;
-                        text2 = "center";
                         break;
                     case LegendAlignmentVertical.Center:
                         chartControl1.Legend.AlignmentVertical = LegendAlignmentVertical.Top;
-                        text2 = "top";
                         break;
                     case LegendAlignmentVertical.Top:
                         chartControl1.Legend.AlignmentVertical = LegendAlignmentVertical.TopOutside;
-                        text2 = "topoutside";
                         break;
                     case LegendAlignmentVertical.TopOutside:
                         chartControl1.Legend.AlignmentHorizontal = LegendAlignmentHorizontal.Left;
-                        text = "left";
                         break;
                 }
             }
@@ -192,15 +163,12 @@ public partial class PivotChartNet : EmbeddableUserControl, IPivotChartNet, IPro
                 {
                     case LegendAlignmentHorizontal.Right:
                         chartControl1.Legend.AlignmentHorizontal = LegendAlignmentHorizontal.Center;
-                        text = "center";
                         break;
                     case LegendAlignmentHorizontal.Center:
                         chartControl1.Legend.AlignmentHorizontal = LegendAlignmentHorizontal.Left;
-                        text = "left";
                         break;
                     case LegendAlignmentHorizontal.Left:
                         chartControl1.Legend.AlignmentHorizontal = LegendAlignmentHorizontal.LeftOutside;
-                        text = "leftoutside";
                         break;
                 }
             }
@@ -210,15 +178,12 @@ public partial class PivotChartNet : EmbeddableUserControl, IPivotChartNet, IPro
                 {
                     case LegendAlignmentHorizontal.Left:
                         chartControl1.Legend.AlignmentHorizontal = LegendAlignmentHorizontal.Center;
-                        text = "center";
                         break;
                     case LegendAlignmentHorizontal.Center:
                         chartControl1.Legend.AlignmentHorizontal = LegendAlignmentHorizontal.Right;
-                        text = "right";
                         break;
                     case LegendAlignmentHorizontal.Right:
                         chartControl1.Legend.AlignmentVertical = LegendAlignmentVertical.Top;
-                        text2 = "top";
                         break;
                 }
             }
@@ -231,17 +196,13 @@ public partial class PivotChartNet : EmbeddableUserControl, IPivotChartNet, IPro
                 {
                     case LegendAlignmentVertical.Top:
                         chartControl1.Legend.AlignmentHorizontal = LegendAlignmentHorizontal.Center;
-                        text = "center";
                         break;
                     case LegendAlignmentVertical.Center:
                         chartControl1.Legend.AlignmentVertical = LegendAlignmentVertical.TopOutside;
-                        text2 = "topoutside";
                         chartControl1.Legend.AlignmentHorizontal = LegendAlignmentHorizontal.RightOutside;
-                        text = "rightoutside";
                         break;
                     case LegendAlignmentVertical.Bottom:
                         chartControl1.Legend.AlignmentVertical = LegendAlignmentVertical.Center;
-                        text2 = "center";
                         break;
                 }
             }
@@ -251,15 +212,12 @@ public partial class PivotChartNet : EmbeddableUserControl, IPivotChartNet, IPro
                 {
                     case LegendAlignmentVertical.Top:
                         chartControl1.Legend.AlignmentVertical = LegendAlignmentVertical.Center;
-                        text2 = "center";
                         break;
                     case LegendAlignmentVertical.Center:
                         chartControl1.Legend.AlignmentVertical = LegendAlignmentVertical.Bottom;
-                        text2 = "bottom";
                         break;
                     case LegendAlignmentVertical.Bottom:
                         chartControl1.Legend.AlignmentHorizontal = LegendAlignmentHorizontal.Center;
-                        text = "center";
                         break;
                 }
             }
@@ -272,15 +230,12 @@ public partial class PivotChartNet : EmbeddableUserControl, IPivotChartNet, IPro
                 {
                     case LegendAlignmentHorizontal.Center:
                         chartControl1.Legend.AlignmentHorizontal = LegendAlignmentHorizontal.Right;
-                        text = "right";
                         break;
                     case LegendAlignmentHorizontal.Right:
                         chartControl1.Legend.AlignmentVertical = LegendAlignmentVertical.Center;
-                        text2 = "center";
                         break;
                     case LegendAlignmentHorizontal.Left:
                         chartControl1.Legend.AlignmentHorizontal = LegendAlignmentHorizontal.Center;
-                        text = "center";
                         break;
                 }
             }
@@ -289,13 +244,11 @@ public partial class PivotChartNet : EmbeddableUserControl, IPivotChartNet, IPro
                 if (alignmentHorizontal == LegendAlignmentHorizontal.Center)
                 {
                     chartControl1.Legend.AlignmentHorizontal = LegendAlignmentHorizontal.Left;
-                    text = "left";
                 }
             }
             else
             {
                 chartControl1.Legend.AlignmentVertical = LegendAlignmentVertical.Center;
-                text2 = "center";
             }
         }
         else if (alignmentHorizontal == LegendAlignmentHorizontal.Left)
@@ -306,15 +259,12 @@ public partial class PivotChartNet : EmbeddableUserControl, IPivotChartNet, IPro
                 {
                     case LegendAlignmentVertical.Top:
                         chartControl1.Legend.AlignmentVertical = LegendAlignmentVertical.Center;
-                        text2 = "center";
                         break;
                     case LegendAlignmentVertical.Center:
                         chartControl1.Legend.AlignmentVertical = LegendAlignmentVertical.Bottom;
-                        text2 = "bottom";
                         break;
                     case LegendAlignmentVertical.Bottom:
                         chartControl1.Legend.AlignmentHorizontal = LegendAlignmentHorizontal.Center;
-                        text = "center";
                         break;
                 }
             }
@@ -323,13 +273,11 @@ public partial class PivotChartNet : EmbeddableUserControl, IPivotChartNet, IPro
                 if (alignmentVertical == LegendAlignmentVertical.Center)
                 {
                     chartControl1.Legend.AlignmentVertical = LegendAlignmentVertical.Top;
-                    text2 = "top";
                 }
             }
             else
             {
                 chartControl1.Legend.AlignmentHorizontal = LegendAlignmentHorizontal.Center;
-                text = "center";
             }
         }
         else if (alignmentVertical == LegendAlignmentVertical.Top)
@@ -341,31 +289,26 @@ public partial class PivotChartNet : EmbeddableUserControl, IPivotChartNet, IPro
                     if (alignmentHorizontal == LegendAlignmentHorizontal.Center)
                     {
                         chartControl1.Legend.AlignmentHorizontal = LegendAlignmentHorizontal.Left;
-                        text = "left";
                     }
                 }
                 else
                 {
                     chartControl1.Legend.AlignmentVertical = LegendAlignmentVertical.Center;
-                    text2 = "center";
                 }
             }
             else if (alignmentHorizontal == LegendAlignmentHorizontal.Center)
             {
                 chartControl1.Legend.AlignmentHorizontal = LegendAlignmentHorizontal.RightOutside;
-                text = "rightoutside";
                 chartControl1.Legend.AlignmentVertical = LegendAlignmentVertical.TopOutside;
-                text2 = "topoutside";
             }
         }
-        // The names set inside the branches are discarded here. The host always receives the
-        // lowercase enum names read back from the legend, for example "rightoutside" and
-        // "topoutside".
+        // The host receives the lowercase enum names read back from the legend, for example
+        // "rightoutside" and "topoutside".
         alignmentHorizontal = chartControl1.Legend.AlignmentHorizontal;
         alignmentVertical = chartControl1.Legend.AlignmentVertical;
-        text = alignmentHorizontal.ToString().ToLower();
-        text2 = alignmentVertical.ToString().ToLower();
-        Changed.Invoke("MoveLegend", text, text2);
+        string horizontal = alignmentHorizontal.ToString().ToLower();
+        string vertical = alignmentVertical.ToString().ToLower();
+        Changed.Invoke("MoveLegend", horizontal, vertical);
     }
 
     /// <summary>

@@ -119,8 +119,8 @@ namespace WELROFEN.PivotChartNet
                     var s = this.chartControl1.Series[i];
                     if (s.View is PointSeriesView pointSeriesView) pointSeriesView.PointMarkerOptions.Size = value;
                     else if (s.View is LineSeriesView lineSeriesView) lineSeriesView.PointMarkerOptions.Size = value;
-                    else if (s.View is RadarAreaSeriesView radarAreaSeriesView) ((SimpleMarker)radarAreaSeriesView.MarkerOptions).Size = value;
-                    else if (s.View is RadarLineSeriesView radarLineSeriesView) ((SimpleMarker)radarLineSeriesView.LineMarkerOptions).Size = value;
+                    else if (s.View is RadarAreaSeriesView radarAreaSeriesView) radarAreaSeriesView.MarkerOptions.Size = value;
+                    else if (s.View is RadarLineSeriesView radarLineSeriesView) radarLineSeriesView.LineMarkerOptions.Size = value;
                 }
                 // Forces a redraw so the new marker size shows at once.
                 this.chartControl1.Refresh();

@@ -152,13 +152,11 @@ namespace WELROFEN.PivotChartNet
 			LicenseGuard.Ensure();
 
 			CompositeLink composite = new CompositeLink(new DevExpress.XtraPrinting.PrintingSystem());
-			PrintableComponentLinkBase link1 = new PrintableComponentLinkBase();
-			PrintableComponentLinkBase link2 = new PrintableComponentLinkBase();
-			link1.Component = chartControl1;
-			link2.Component = pivotGridControl1;
-			composite.Links.AddRange(new object[] { link1 });
+			PrintableComponentLinkBase chartLink = new PrintableComponentLinkBase();
+			chartLink.Component = chartControl1;
+			composite.Links.AddRange(new object[] { chartLink });
 			composite.CreateDocument();
-			composite.PrintingSystem.ExportToXls((string)fileName);
+			composite.PrintingSystem.ExportToXls(fileName);
 		}
 
 		/// <summary>
