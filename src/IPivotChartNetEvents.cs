@@ -9,7 +9,7 @@ namespace WELROFEN.PivotChartNet
 
     [ComVisible(true)]
     [InterfaceType(ComInterfaceType.InterfaceIsIDispatch)]
-    [Guid("74569315-70e1-4fd7-83de-7cd46213a249")]
+    [Guid(PivotChartNet.EventsId)]
     public interface IPivotChartNetEvents
     {
         /// <summary>

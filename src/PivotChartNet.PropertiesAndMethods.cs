@@ -676,7 +676,7 @@ namespace WELROFEN.PivotChartNet
                 {
                     copyData += cells.GetCellInfo(x, y).DisplayText;
                     if (x < selection.Width + selection.X - 1)
-                        copyData = copyData + "\t";
+                        copyData = copyData + CellDelimiter;
                 }
                 if (y < selection.Height + selection.Y - 1)
                     copyData += LineDelimiter;
