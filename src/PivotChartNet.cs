@@ -268,8 +268,8 @@ namespace WELROFEN.PivotChartNet
         {
             try
             {
-                // resolveOverlappingMode holds the numeric value of a ResolveOverlappingMode. It is applied each time
-                // pivot charting asks for the label overlap mode.
+                // resolveOverlappingMode holds the numeric value of a ResolveOverlappingMode. It is
+                // applied each time pivot charting asks for the label overlap mode.
                 e.ResolveOverlappingMode = (ResolveOverlappingMode)this.resolveOverlappingMode;
             }
             catch
